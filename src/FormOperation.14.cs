@@ -1,4 +1,3 @@
-using ClassOP;
 using System;
 using System.Linq;
 using System.Windows.Forms;

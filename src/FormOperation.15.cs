@@ -45,49 +45,31 @@ namespace GarroLor
         private static object LockWriteCSVFile = new object();
         private static object LockTaskFile = new object();
 
-        private async void UpdateMasterID(byte MasterNo)
+        /// <summary>
+        /// Counterpart of SetErrorDeviceIDAttribute: once a read of the device succeeds again, its
+        /// rows lose the error look. Cells are written only when they change, since the reader
+        /// calls this after every read.
+        /// </summary>
+        private void SetNoErrorDeviceIDAttribute(string SlaveDeviceID)
         {
-            //將對應編號的Master ID直接讀寫到Modules，並更新介面
-            byte SlaveDeviceID = Globals.byScanMasterID;  //利用Globals.byScanMasterID做為Modified Modules ID參數傳遞
-
-            // Runs on the form's thread because it reads cbxModulesNo; Convert.ToByte throws if
-            // the text is not a whole number from 0 to 255.
-            Action action = () =>
+            try
             {
-                MasterNo = Convert.ToByte(this.cbxModulesNo.Text.ToString());
-            };
-
-            //非同步相應后臺任務
-            if (FormBackgroud_Task.m_Instance?.InvokeRequired == true) FormBackgroud_Task.m_Instance?.Invoke(action);
-            else action();
-
-            // The task lambda captures MasterNo after the combo box value has been assigned, so
-            // both the task and the failure text use the selected module number rather than the
-            // argument.
-            FormBackgroud_Task.m_Instance.AddTask(() =>
-            {
-                int iRetData = FormBackgroudTask_R.SetNewModuleID(Globals.byOnlineBaudRate, 116, Convert.ToByte(MasterNo)); //116:target master ID /InBuyMode=True,Chage module ID
-                // The grid is touched only from the UI thread, so the row update is marshalled the
-                // same way as the read above.
-                action = () =>
+                foreach (DataGridViewRow row in dgvAttribute.Rows)
                 {
-                    foreach (DataGridViewRow row in dgvAttribute.Rows)
+                    // Every row whose ID matches is marked, duplicates included; rows with an
+                    // empty ID cell are skipped.
+                    if ((row.Cells["dgvAttributeID"].Value != null) && (row.Cells["dgvAttributeID"].Value.ToString() == Convert.ToString(SlaveDeviceID)) && row.DefaultCellStyle.BackColor == Color.Red)
                     {
-                        // Every row whose ID matches is marked, duplicates included; rows with an
-                        // empty ID cell are skipped.
-                        if ((row.Cells["dgvAttributeID"].Value != null) && (row.Cells["dgvAttributeID"].Value.ToString() == Convert.ToString(SlaveDeviceID)))
-                        {
-                            row.Cells["dgvAttributeStatus"].Value = "OK";
-                            row.Cells["dgvAttributeStatus"].Style.BackColor = Color.White;
-                        }
+                        row.Cells["dgvAttributeStatus"].Value = "OK";
+                        row.DefaultCellStyle.BackColor = Color.White;
+                        row.Cells["dgvAttributeCheckBox"].ReadOnly = false;
                     }
-                };
-
-                //非同步相應后臺任務
-                if (FormBackgroud_Task.m_Instance?.InvokeRequired == true) FormBackgroud_Task.m_Instance?.Invoke(action);
-                else action();
-
-            }, iWaitTimeout: 3000, strTaskFailInfo: "Change master '" + MasterNo.ToString() + "' Id" ,bIgnoreResult  : true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Error SetNoErrorDeviceIDAttribute: " + ex.Message);
+            }
         }
     }
 }

@@ -1,6 +1,3 @@
-using DNM_NDEV.Data;
-using DNM_NDEV.Routine;
-using Files_Reader;
 using System;
 using System.Collections.Generic;
 using System.Data;

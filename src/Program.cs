@@ -1018,4 +1018,24 @@ namespace GarroLor
             return Convert.ToUInt32(funcRetult);
         }
     }
+
+    static class Program
+    {
+        /// <summary>
+        /// The master type is the first argument: 1 for I-7565-DNM, 2 for PISO-DNM100, and 1 when
+        /// none is given. The window opens only when the driver DLL loaded.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            ushort DNMType = args.Length > 0 ? Convert.ToUInt16(args[0]) : DNMAPI.DNMAPI_I7565DNM;
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            DNMAPI dnmApi = new DNMAPI(DNMType);
+            if (dnmApi.isDllOK)
+            {
+                Application.Run(new FormOperation(DNMType, dnmApi));
+            }
+        }
+    }
 }
