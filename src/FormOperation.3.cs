@@ -384,6 +384,8 @@ namespace GarroLor
             {
                 Console.WriteLine("Error CloseMaster: " + ex.Message);
             }
+            // Mono ignores Close on a disabled form, so the form is enabled again first.
+            this.Enabled = true;
             this.Close();
         }
 

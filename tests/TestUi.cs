@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GarroLor;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GarroLor.Tests
+{
+    /// <summary>
+    /// Drives FormOperation as a user would: it opens the window the way Program.Main does, calls
+    /// its handlers, pumps messages, and answers message boxes (keeping their text) and dialogs.
+    /// </summary>
+    public sealed class TestUi : IDisposable
+    {
+        private static readonly Type MessageBoxForm = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
+        public readonly List<string> Messages = new List<string>();
+        public readonly Queue<string> Answers = new Queue<string>();
+        public Action<Form> OnDialog;
+        public readonly FormOperation Form;
+        public readonly byte MasterNo;
+        private readonly System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly HashSet<Form> Answered = new HashSet<Form>();
+
+        public TestUi(ushort Type = 1, bool Activate = true)
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            // As under Application.Run, awaits in the handlers continue on this thread.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Timer.Tick += (s, e) => AnswerDialogs();
+            Timer.Start();
+            var dnmApi = new DNMAPI(Type);
+            Assert.True(dnmApi.isDllOK);
+            Form = new FormOperation(Type, dnmApi);
+            Form.Show();
+            MasterNo = Convert.ToByte(Get<ComboBox>("cbxModulesNo").Text);
+            if (Activate)
+            {
+                Click("pbActivateMaster");
+                Until(() => Get<TextBox>("tbMasterStatus").Text == "OK");
+                // Each test starts from an empty scan list and the default master settings.
+                Form.dnmApi.DNMAPI_ClearAllConfig(MasterNo);
+                Form.dnmApi.DNMAPI_SetMasterMACID(MasterNo, 0);
+                Form.dnmApi.DNMAPI_SetBaudRate(MasterNo, 0);
+                Form.dnmApi.DNMAPI_ResetFirmware(MasterNo);
+                Call("GetScanList");
+            }
+        }
+
+        private void AnswerDialogs()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (Answered.Contains(open) || !open.Visible) continue;
+                if (open.GetType() == MessageBoxForm)
+                {
+                    Answered.Add(open);
+                    Messages.Add(open.Text + ": " + Field<string>(open, "msgbox_text"));
+                    var buttons = Field<Button[]>(open, "buttons").Where(b => b != null).ToList();
+                    string want = Answers.Count > 0 ? Answers.Dequeue() : "Yes";
+                    Button button = buttons.FirstOrDefault(b => b.Text.Replace("&", "") == want) ?? buttons.First();
+                    open.BeginInvoke(new Action(button.PerformClick));
+                }
+                else if (open != Form && open.Modal && OnDialog != null)
+                {
+                    Answered.Add(open);
+                    var handler = OnDialog;
+                    OnDialog = null;
+                    open.BeginInvoke(new Action(() => handler(open)));
+                }
+            }
+        }
+
+        public static T Field<T>(object Target, string Name)
+        {
+            for (Type t = Target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(Target);
+            }
+            PropertyInfo p = Target.GetType().GetProperty(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T)p.GetValue(Target);
+        }
+
+        public T Get<T>(string Name) { return Field<T>(Form, Name); }
+
+        public static object Invoke(object Target, string Method, params object[] Args)
+        {
+            MethodInfo m = Target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(x => x.Name == Method && x.GetParameters().Length == Args.Length);
+            return m.Invoke(Target, Args);
+        }
+
+        public object Call(string Method, params object[] Args) { return Invoke(Form, Method, Args); }
+
+        /// <summary>Runs the Click handler of a control or tool item, as a click on it does.</summary>
+        public void Click(string Control)
+        {
+            object target = Field<object>(Form, Control);
+            if (target is ToolStripItem) ((ToolStripItem)target).PerformClick();
+            else Invoke(target, "OnClick", EventArgs.Empty);
+            Pump(100);
+        }
+
+        public static void Pump(int Milliseconds)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(Milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (DateTime.UtcNow < end);
+        }
+
+        public static void Until(Func<bool> Condition, int TimeoutMs = 10000)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(TimeoutMs);
+            while (!Condition())
+            {
+                Assert.True(DateTime.UtcNow < end, "timed out waiting");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public void Dispose()
+        {
+            Call("tsbQuit_Click", null, EventArgs.Empty);
+            Until(() => Form.IsDisposed || !Form.Visible, 20000);
+            Timer.Stop();
+            Timer.Dispose();
+        }
+    }
+}
