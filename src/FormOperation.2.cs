@@ -140,6 +140,7 @@ namespace GarroLor
             tsbUpdateNewFirmware.Enabled = true;
 
             // Node IDs 0–63 are offered for group explicit messages.
+            cbxGroupEpcSlaveID.Items.Clear();
             for (int i = 0; i < 64; i++)
             {
                 cbxGroupEpcSlaveID.Items.Add(i);

@@ -611,14 +611,16 @@ namespace GarroLor
             this.Refresh();
             // The ID is set first, then the baud rate after a 1 s gap. Both take effect only after
             // a firmware reset, as the closing message says.
-            SetMasterMACID();
+            bool Changed = SetMasterMACID();
             Console.WriteLine("SetMasterMACID OK!");
             await DelayAsync(1000);
-            SetBaudRate();
+            Changed = SetBaudRate() && Changed;
             Console.WriteLine("SetBaudRate OK!");
             await DelayAsync(1000);
             this.Enabled = true;
-            MessageBox.Show("Change OK!\nYou must reset the firmware to make change enable", "Device Master Utility", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            // "Change OK!" is shown only when both values were accepted.
+            if (Changed)
+                MessageBox.Show("Change OK!\nYou must reset the firmware to make change enable", "Device Master Utility", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void tsbAddNewDevice_Click(object sender, EventArgs e)

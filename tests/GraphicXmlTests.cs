@@ -26,7 +26,7 @@ namespace GarroLor.Tests
         [Fact]
         public void SchemaAcceptsAGoodFileAndRefusesAnIDAbove63()
         {
-            using (var ui = new TestUi(1, false))
+            TestUi.Run(ui =>
             {
                 string good = Write(Device());
                 string bad = Write(Device(ID: "64"));
@@ -34,7 +34,7 @@ namespace GarroLor.Tests
                 Assert.Equal(new[] { good }, accepted);
                 Assert.Single(ui.Messages);
                 Assert.StartsWith("Xml MaxInclusive ERROR", ui.Messages[0]);
-            }
+            }, 1, false);
         }
 
         [Theory]
@@ -46,12 +46,12 @@ namespace GarroLor.Tests
         [InlineData("4", "4", "8", "<Attribute><Name>S</Name><Start>0</Start></Attribute>", "Xml Format ERROR")]
         public void EachKindOfSchemaErrorGetsItsOwnMessage(string ID, string IOType, string InputLength, string Attributes, string Title)
         {
-            using (var ui = new TestUi(1, false))
+            TestUi.Run(ui =>
             {
                 var accepted = (List<string>)ui.Call("VerifyXMLData", (object)new[] { Write(Device(ID, IOType, InputLength, Attributes)) });
                 Assert.Empty(accepted);
                 Assert.StartsWith(Title, Assert.Single(ui.Messages));
-            }
+            }, 1, false);
         }
     }
 }

@@ -27,28 +27,61 @@ namespace GarroLor.Tests
         private readonly System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly HashSet<Form> Answered = new HashSet<Form>();
 
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        /// <summary>
+        /// Runs a test body on the one thread that owns every window, as the program's own UI
+        /// thread does, and passes its failure on.
+        /// </summary>
+        public static void Run(Action<TestUi> Body, ushort Type = 1, bool Activate = true)
+        {
+            if (UiThread == null)
+            {
+                UiThread = new Thread(() => { foreach (Action a in Work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+                UiThread.SetApartmentState(ApartmentState.STA);
+                UiThread.Start();
+            }
+            Exception failure = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                Work.Add(() =>
+                {
+                    try
+                    {
+                        using (var ui = new TestUi(Type, Activate)) Body(ui);
+                    }
+                    catch (Exception ex) { failure = ex; }
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        private static Thread UiThread;
+
         public TestUi(ushort Type = 1, bool Activate = true)
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            // As under Application.Run, awaits in the handlers continue on this thread.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Timer.Tick += (s, e) => AnswerDialogs();
             Timer.Start();
             var dnmApi = new DNMAPI(Type);
             Assert.True(dnmApi.isDllOK);
             Form = new FormOperation(Type, dnmApi);
+            // As under Application.Run, awaits in the handlers continue on this thread.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Form.Show();
             MasterNo = Convert.ToByte(Get<ComboBox>("cbxModulesNo").Text);
+            // Each test starts from an empty scan list and the default master settings.
+            dnmApi.DNMAPI_ActiveMaster(MasterNo);
+            dnmApi.DNMAPI_ClearAllConfig(MasterNo);
+            dnmApi.DNMAPI_SetMasterMACID(MasterNo, 0);
+            dnmApi.DNMAPI_SetBaudRate(MasterNo, 0);
+            dnmApi.DNMAPI_CloseMaster(MasterNo);
             if (Activate)
             {
                 Click("pbActivateMaster");
                 Until(() => Get<TextBox>("tbMasterStatus").Text == "OK");
-                // Each test starts from an empty scan list and the default master settings.
-                Form.dnmApi.DNMAPI_ClearAllConfig(MasterNo);
-                Form.dnmApi.DNMAPI_SetMasterMACID(MasterNo, 0);
-                Form.dnmApi.DNMAPI_SetBaudRate(MasterNo, 0);
-                Form.dnmApi.DNMAPI_ResetFirmware(MasterNo);
-                Call("GetScanList");
             }
         }
 
@@ -74,6 +107,35 @@ namespace GarroLor.Tests
                     open.BeginInvoke(new Action(() => handler(open)));
                 }
             }
+        }
+
+        /// <summary>Answers the next file dialog with this path, as typing it and pressing Open/Save.</summary>
+        public void FileDialogAnswer(string Path)
+        {
+            OnDialog = dialog =>
+            {
+                var controls = All(dialog).ToList();
+                controls.OfType<ComboBox>().First(c => c.GetType().Name == "ComboBox" && c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path;
+                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+            };
+        }
+
+        public static IEnumerable<Control> All(Control Parent)
+        {
+            foreach (Control c in Parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in All(c)) yield return child;
+            }
+        }
+
+        /// <summary>Runs Action on the next modal dialog of type T and waits until it has closed.</summary>
+        public void Dialog<T>(Action Open, Action<T> Action) where T : Form
+        {
+            bool done = false;
+            OnDialog = f => { Action((T)f); done = true; };
+            Open();
+            Until(() => done && !Application.OpenForms.OfType<T>().Any(f => f.Visible));
         }
 
         public static T Field<T>(object Target, string Name)
@@ -130,6 +192,7 @@ namespace GarroLor.Tests
 
         public void Dispose()
         {
+            if (Form.IsDisposed) return;
             Call("tsbQuit_Click", null, EventArgs.Empty);
             Until(() => Form.IsDisposed || !Form.Visible, 20000);
             Timer.Stop();
