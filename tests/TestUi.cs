@@ -149,6 +149,11 @@ namespace GarroLor.Tests
             return (T)p.GetValue(Target);
         }
 
+        public static void Set(object Target, string Name, object Value)
+        {
+            Target.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(Target, Value);
+        }
+
         public T Get<T>(string Name) { return Field<T>(Form, Name); }
 
         public static object Invoke(object Target, string Method, params object[] Args)
