@@ -175,7 +175,7 @@ namespace GarroLor
                 return false;
             }
 
-            for (; tmpStr.Length < OutputLenMaxSize; tmpStr = "0" + tmpStr);
+            for (; tmpStr.Length < OutputLenMaxSize * 2; tmpStr = "0" + tmpStr);
 
             if (!dataConverter.HexStr2ByteArr(tmpStr, ref Data, ref DataLen))
             {
