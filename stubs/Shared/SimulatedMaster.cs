@@ -194,11 +194,13 @@ namespace DeviceNetSimulator
 
         private void StopAll()
         {
-            foreach (ScanEntry entry in ScanList.Values)
-            {
-                entry.Started = entry.Paused = false;
-                entry.Get = entry.Set = entry.Explicit = null;
-            }
+            foreach (ScanEntry entry in ScanList.Values) Stop(entry);
+        }
+
+        private static void Stop(ScanEntry Entry)
+        {
+            Entry.Started = Entry.Paused = false;
+            Entry.Get = Entry.Set = Entry.Explicit = null;
         }
 
         /// <summary>
@@ -250,6 +252,18 @@ namespace DeviceNetSimulator
             return taken;
         }
 
+        /// <summary>
+        /// A getter whose return value is the datum itself, or the master check's error code.
+        /// </summary>
+        private uint Value(byte MasterNo, Func<uint> Datum)
+        {
+            return Call(() =>
+            {
+                uint code = MasterCheck(MasterNo);
+                return code != OK ? code : Datum();
+            });
+        }
+
         // ----- master discovery and lifecycle -----
 
         public uint GetTotal(ref byte TotalCount, byte[] List)
@@ -294,7 +308,7 @@ namespace DeviceNetSimulator
 
         public uint GetFirmwareVersion(byte MasterNo)
         {
-            return Call(() => MasterCheck(MasterNo) != OK ? MasterCheck(MasterNo) : FirmwareVersion);
+            return Value(MasterNo, () => FirmwareVersion);
         }
 
         public uint ResetFirmware(byte MasterNo)
@@ -309,7 +323,7 @@ namespace DeviceNetSimulator
 
         public uint GetMasterMACID(byte MasterNo)
         {
-            return Call(() => MasterCheck(MasterNo) != OK ? MasterCheck(MasterNo) : EepromMAC);
+            return Value(MasterNo, () => EepromMAC);
         }
 
         public uint SetMasterMACID(byte MasterNo, byte MACID)
@@ -327,7 +341,7 @@ namespace DeviceNetSimulator
 
         public uint GetBaudRate(byte MasterNo)
         {
-            return Call(() => MasterCheck(MasterNo) != OK ? MasterCheck(MasterNo) : EepromBaud);
+            return Value(MasterNo, () => EepromBaud);
         }
 
         public uint SetBaudRate(byte MasterNo, byte BaudRate)
@@ -385,10 +399,8 @@ namespace DeviceNetSimulator
             {
                 ScanEntry entry;
                 uint code = SlaveCheck(MasterNo, MAC, out entry);
-                if (code != OK) return code;
-                entry.Started = entry.Paused = false;
-                entry.Get = entry.Set = entry.Explicit = null;
-                return OK;
+                if (code == OK) Stop(entry);
+                return code;
             });
         }
 
