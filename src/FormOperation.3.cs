@@ -370,7 +370,8 @@ namespace GarroLor
                         Console.WriteLine(item.Name + " isAlive");
                         if (item.IsAlive)
                             await DelayAsync(500);
-                        item.Priority = ThreadPriority.Highest;
+                        // Mono aborts the process when the priority of a thread that has ended is set.
+                        if (item.IsAlive) item.Priority = ThreadPriority.Highest;
                     }
                     ThreadsToRemove.Add(item);
                 }
@@ -425,7 +426,8 @@ namespace GarroLor
                         Console.WriteLine(item.Name + " isAlive");
                         if (item.IsAlive)
                             await DelayAsync(500);
-                        item.Priority = ThreadPriority.Highest;
+                        // Mono aborts the process when the priority of a thread that has ended is set.
+                        if (item.IsAlive) item.Priority = ThreadPriority.Highest;
                         item.Join(500);
                     }
                     item.Join(500);
@@ -683,7 +685,8 @@ namespace GarroLor
                         Console.WriteLine(item.Name + " isAlive");
                         if (item.IsAlive)
                             await DelayAsync(500);
-                        item.Priority = ThreadPriority.Highest;
+                        // Mono aborts the process when the priority of a thread that has ended is set.
+                        if (item.IsAlive) item.Priority = ThreadPriority.Highest;
                         item.Join(500);
                     }
                     item.Join(500);

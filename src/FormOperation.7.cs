@@ -146,7 +146,8 @@ namespace GarroLor
                             // still blocks the UI thread for up to 500 ms each time.
                             await DelayAsync(500);
                         }
-                        thread.Priority = ThreadPriority.Highest;
+                        // Mono aborts the process when the priority of a thread that has ended is set.
+                        if (thread.IsAlive) thread.Priority = ThreadPriority.Highest;
                         thread.Join(500);
                     }
                     thread.Join(500);

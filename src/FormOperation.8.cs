@@ -598,7 +598,8 @@ namespace GarroLor
             {
                 // Handle the case when a cell is selected
                 int SelectedIndex = dgvGroupEpc.SelectedCells[0].RowIndex;
-                if (SelectedIndex < 0)
+                // Mono selects the first row while adding it, before its cells are filled.
+                if (SelectedIndex < 0 || dgvGroupEpc.Rows[SelectedIndex].Cells["dgvGroupEpcSlaveID"].Value == null)
                 {
                     return;
                 }
