@@ -12,7 +12,9 @@ namespace GarroLor.Tests
         public static void Search(TestUi ui)
         {
             ui.Click("tsbSearchAllDevices");
-            TestUi.Until(() => ui.Get<TextBox>("tbSearchedDevices").Text == "Searched Devices:4");
+            // The count is shown before the devices' connections are hung on the tree.
+            TestUi.Until(() => ui.Get<TextBox>("tbSearchedDevices").Text == "Searched Devices:4"
+                && ui.Get<TreeView>("tvSearchedDevices").Nodes.Cast<TreeNode>().Count(n => n.Nodes.Count > 0) == 4);
         }
 
         /// <summary>Drops a searched connection on the EEPROM tree, as dragging it there does.</summary>
