@@ -159,6 +159,9 @@ namespace GarroLor
                         case 6:
                             dgvTaskInfo.Rows.Add("Parse Input Data to Type", "UInt32");
                             break;
+                        case 7:
+                            dgvTaskInfo.Rows.Add("Parse Input Data to Type", "Float");
+                            break;
                     }
                     int dataformat_input = dgvTask.Rows[currentIndex].Cells["dgvColumnInputIOInputDataFormat"].Value == null ? -1 : Convert.ToInt32(dgvTask.Rows[currentIndex].Cells["dgvColumnInputIOInputDataFormat"].Value.ToString());
                     if (dataformat_input == 0)
@@ -230,6 +233,9 @@ namespace GarroLor
                                     break;
                                 case 6:
                                     dgvTaskInfo.Rows.Add("Verify Output Parse Data to Type", "UInt32");
+                                    break;
+                                case 7:
+                                    dgvTaskInfo.Rows.Add("Verify Output Parse Data to Type", "Float");
                                     break;
                             }
                             int verify_dataformat_input = dgvTask.Rows[currentIndex].Cells["dgvColumnInputIOVerifyOutputDataDataFormat"].Value == null ? -1 : Convert.ToInt32(dgvTask.Rows[currentIndex].Cells["dgvColumnInputIOVerifyOutputDataDataFormat"].Value.ToString());
@@ -392,7 +398,8 @@ namespace GarroLor
             int rowIndex = dgv.CurrentCell.RowIndex;
             int colIndex = dgv.CurrentCell.ColumnIndex;
 
-            if (rowIndex < 0) return;
+            // Mono selects the first row while adding it, before its cells are filled.
+            if (rowIndex < 0 || dgv.Rows[rowIndex].Cells["dgvColumnTask"].Value == null) return;
 
             DataGridViewCellEventArgs clickEvent = new DataGridViewCellEventArgs(colIndex, rowIndex);
             // Reuses the click handler so keyboard navigation and programmatic selection also

@@ -613,6 +613,10 @@ namespace GarroLor
             return $"{type}\t{time}\t{message}\t{value}";
         }
 
+        // Each read of a Resources image gives a new bitmap, so the status icons are read once:
+        // AddStatusMsg puts these instances in the grid and GetReadableType compares with them.
+        private static readonly Bitmap ErrorIcon = Resources.Cancel, WarningIcon = Resources.Alarm, FinishedIcon = Resources.Check;
+
         /// <summary>
         /// Get Image Type of the Grid Column
         /// </summary>
@@ -621,15 +625,15 @@ namespace GarroLor
         private static string GetReadableType(object iconCellValue)
         {
             // Convert an icon to text based on bitmap comparison.
-            if (iconCellValue == (object)Resources.Cancel)
+            if (iconCellValue == (object)ErrorIcon)
             {
                 return "Error";
             }
-            else if (iconCellValue == (object)Resources.Alarm)
+            else if (iconCellValue == (object)WarningIcon)
             {
                 return "Warning";
             }
-            else if (iconCellValue == (object)Resources.Check)
+            else if (iconCellValue == (object)FinishedIcon)
             {
                 return "Finished";
             }

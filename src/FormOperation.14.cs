@@ -63,7 +63,7 @@ namespace GarroLor
                     TaskErrorCount++;
 
                     // Cell order is icon, time, message, count.
-                    dgvTaskStatusMsg.Rows.Add(Properties.Resources.Cancel, TimeN, Msg, 1);
+                    dgvTaskStatusMsg.Rows.Add(ErrorIcon, TimeN, Msg, 1);
                     toolStripStatusLabel_TaskErrorCount.Text = TaskErrorCount.ToString();
                 }
                 else if (type == 1)
@@ -72,7 +72,7 @@ namespace GarroLor
                     TaskStatusList.Add(Txt);
                     TaskWarningCount++;
 
-                    dgvTaskStatusMsg.Rows.Add(Properties.Resources.Alarm, TimeN, Msg, 1);
+                    dgvTaskStatusMsg.Rows.Add(WarningIcon, TimeN, Msg, 1);
                     toolStripStatusLabel_TaskWarningCount.Text = TaskWarningCount.ToString();
                 }
                 else if (type == 2)
@@ -80,7 +80,7 @@ namespace GarroLor
                     Txt = "✔️ [" + TimeN + "]  " + Msg;
                     TaskStatusList.Add(Txt);
 
-                    dgvTaskStatusMsg.Rows.Add(Properties.Resources.Check, TimeN, Msg, 1);
+                    dgvTaskStatusMsg.Rows.Add(FinishedIcon, TimeN, Msg, 1);
                 }
 
                 // Keeps the icon column square with the row height.

@@ -403,7 +403,7 @@ namespace GarroLor
                             // outside 0 to 255. Nothing in this method catches that.
                             _EditTaskMenu.OutputMACID = Convert.ToByte(dgvTask.Rows[_dgvRowIndex].Cells["dgvColumnOutputIOMACID"].Value);
                             _EditTaskMenu.OutputConnectionType = Convert.ToByte(dgvTask.Rows[_dgvRowIndex].Cells["dgvColumnOutputIOConnectionType"].Value);
-                            _EditTaskMenu.OutputDataLength = Convert.ToByte(dgvTask.Rows[_dgvRowIndex].Cells["dgvColumnOutputIOLength"].Value);
+                            _EditTaskMenu.OutputDataLength = Convert.ToInt32(dgvTask.Rows[_dgvRowIndex].Cells["dgvColumnOutputIOLength"].Value);
                             _EditTaskMenu.OutputMode = Convert.ToByte(dgvTask.Rows[_dgvRowIndex].Cells["dgvColumnOutputIOMode"].Value);
                             switch (_EditTaskMenu.OutputMode)
                             {

@@ -132,10 +132,10 @@ namespace GarroLor.Tests
         /// <summary>Runs Action on the next modal dialog of type T and waits until it has closed.</summary>
         public void Dialog<T>(Action Open, Action<T> Action) where T : Form
         {
-            bool done = false;
-            OnDialog = f => { Action((T)f); done = true; };
+            Form dialog = null;
+            OnDialog = f => { Action((T)f); dialog = f; };
             Open();
-            Until(() => done && !Application.OpenForms.OfType<T>().Any(f => f.Visible));
+            Until(() => dialog != null && !dialog.Visible);
         }
 
         public static T Field<T>(object Target, string Name)
