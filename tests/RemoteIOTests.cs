@@ -35,6 +35,10 @@ namespace GarroLor.Tests
                 SelectRunningSlave(ui);
                 var info = ui.Get<DataGridView>("dgvRemoteSlaveInfo").Rows[0];
                 Assert.Equal("Poll", info.Cells[1].Value.ToString());
+                // Hovering the info row tells the slave's name and IO.
+                ui.Call("dgvRemoteSlaveInfo_CellMouseEnter", info.DataGridView, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("Device Name: SIM-LOOPBACK-8\nIO: Poll\nInput Len: 8\nOutput Len: 8",
+                    TestUi.Field<Control>(ui.Get<ToolTip>("ToolTipDgvRemoteSlaveInfo"), "tooltip_window").Text);
                 ui.Get<TextBox>("tbOutputField").Text = "0x01,0x02";
                 ui.Click("pbSend");
                 Assert.Contains(ui.Messages, m => m.Contains("Please end with"));
