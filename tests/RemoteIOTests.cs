@@ -131,6 +131,16 @@ namespace GarroLor.Tests
                 TestUi.Until(() => ui.Get<TextBox>("tbSendEPCMSGResponse").Text.Contains("1"));
                 Assert.DoesNotContain("Error", ui.Get<TextBox>("tbSendEPCMSGResponse").Text);
 
+                // A short reply after a long one shows only its own bytes.
+                Format(ui, "gbSendEPCMSGFormat", "ASCII");
+                ui.Get<TextBox>("tbSendEPCMSGData").Text = "0x07;";
+                ui.Click("pbSendEPCMSG");
+                TestUi.Until(() => ui.Get<TextBox>("tbSendEPCMSGResponse").Text.StartsWith("SIM-LOOPBACK-8"));
+                ui.Get<TextBox>("tbSendEPCMSGData").Text = "0x01;";
+                ui.Click("pbSendEPCMSG");
+                TestUi.Until(() => ui.Get<TextBox>("tbSendEPCMSGResponse").Text.StartsWith("4"));
+                Assert.Equal("4\u0012", ui.Get<TextBox>("tbSendEPCMSGResponse").Text);
+
                 ui.Get<TextBox>("tbSendEPCMSGServiceID").Text = "0x4B";
                 ui.Click("pbSendEPCMSG");
                 TestUi.Until(() => ui.Get<TextBox>("tbSendEPCMSGResponse").Text == "Error HandleSendExplicit: " + ui.Form.dnmApi.DNMAPI_GetErrorMSG(1152));
