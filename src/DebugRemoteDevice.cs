@@ -14,10 +14,6 @@ namespace GarroLor
     /// </summary>
     public class DebugRemoteDevice : Form
     {
-        // One font for the life of the process: Mono lays this dialog out again when a message box
-        // that it owned is finalized, and a font finalized with the dialog fails there.
-        private static readonly Font DialogFont = new Font("Calibri", 12F);
-
         private DNMAPI dnmApi;
         private byte MasterNo;
         private DataConverter dataConverter = new DataConverter();
@@ -152,7 +148,7 @@ namespace GarroLor
             Controls.Add(pbDiagnose);
             Controls.Add(tbDebugResult);
             Controls.Add(pbDebugClose);
-            Font = DialogFont;
+            Font = Program.DialogFont;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;

@@ -11,10 +11,6 @@ namespace GarroLor
     /// </summary>
     public class EditEPR : Form
     {
-        // One font for the life of the process: Mono lays this dialog out again when a message box
-        // that it owned is finalized, and a font finalized with the dialog fails there.
-        private static readonly Font DialogFont = new Font("Calibri", 12F);
-
         public delegate void EPRValueSavedHandler(int SlaveID, int EPRValue);
         public event EPRValueSavedHandler EPRValueSaved;
 
@@ -98,7 +94,7 @@ namespace GarroLor
             Controls.Add(tbEPRValue);
             Controls.Add(pbSaveEPR);
             Controls.Add(pbCancelEPR);
-            Font = DialogFont;
+            Font = Program.DialogFont;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;

@@ -10,10 +10,6 @@ namespace GarroLor
     /// </summary>
     public class EditMasterIDBaudRate : Form
     {
-        // One font for the life of the process: Mono lays this dialog out again when a message box
-        // that it owned is finalized, and a font finalized with the dialog fails there.
-        private static readonly Font DialogFont = new Font("Calibri", 12F);
-
         public event EventHandler<FormOperation.EditMasterIDBaudRateEventArgs> EditValueSelected;
 
         public EditMasterIDBaudRate(int MasterID, int BaudRate)
@@ -96,7 +92,7 @@ namespace GarroLor
             Controls.Add(cbxEditBaudRate);
             Controls.Add(pbEditOK);
             Controls.Add(pbEditCancel);
-            Font = DialogFont;
+            Font = Program.DialogFont;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;

@@ -11,10 +11,6 @@ namespace GarroLor
     /// </summary>
     public class TaskRoutine : Form
     {
-        // One font for the life of the process: Mono lays this dialog out again when a message box
-        // that it owned is finalized, and a font finalized with the dialog fails there.
-        private static readonly Font DialogFont = new Font("Calibri", 12F);
-
         public event EventHandler RoutineConfirmed;
 
         public int Mode { get; private set; }
@@ -150,7 +146,7 @@ namespace GarroLor
             Controls.Add(tbRoutineGoToIndex);
             Controls.Add(pbRoutineOK);
             Controls.Add(pbRoutineCancel);
-            Font = DialogFont;
+            Font = Program.DialogFont;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;
