@@ -90,7 +90,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint
     {
-        public double XValue { get; set; }
         public double[] YValues { get; set; }
         public string AxisLabel { get; set; } = "";
         public string Label { get; set; } = "";
@@ -99,12 +98,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPointCollection : Collection<DataPoint>
     {
-        /// <summary>A text X value becomes the point's axis label; points are placed by their order.</summary>
+        /// <summary>The X value (the caller's time text) becomes the point's axis label; points are placed by their order.</summary>
         public int AddXY(object XValue, params object[] YValue)
         {
-            var point = new DataPoint { YValues = YValue.Select(Convert.ToDouble).ToArray() };
-            if (XValue is string) point.AxisLabel = (string)XValue;
-            else point.XValue = Convert.ToDouble(XValue);
+            var point = new DataPoint { YValues = YValue.Select(Convert.ToDouble).ToArray(), AxisLabel = Convert.ToString(XValue) };
             Add(point);
             return Count - 1;
         }
