@@ -24,8 +24,7 @@ namespace GarroLor.Tests
 
         private static string[][] Rows(TestUi ui)
         {
-            return ui.Get<DataGridView>("dgvGroupEpc").Rows.Cast<DataGridViewRow>()
-                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
+            return TestUi.Cells(ui.Get<DataGridView>("dgvGroupEpc"));
         }
 
         private static void Select(TestUi ui, int Row)
@@ -114,9 +113,7 @@ namespace GarroLor.Tests
         {
             TestUi.Run(ui =>
             {
-                DeviceConfigTests.Search(ui);
-                DeviceConfigTests.Drop(ui, "Device1", "Poll");
-                ui.Click("tsbStartAllDevices");
+                DeviceConfigTests.StartEchoingSlave(ui);
                 var tabs = ui.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = 3;
                 Add(ui, 1, "0x0E", "0x01", "0x01", "0x07;");
@@ -146,9 +143,7 @@ namespace GarroLor.Tests
         {
             TestUi.Run(ui =>
             {
-                DeviceConfigTests.Search(ui);
-                DeviceConfigTests.Drop(ui, "Device1", "Poll");
-                ui.Click("tsbStartAllDevices");
+                DeviceConfigTests.StartEchoingSlave(ui);
                 ui.Get<TabControl>("tabControl1").SelectedIndex = 3;
                 Add(ui, 1, "0x0E", "0x01", "0x01", "0x01;", "5000");
                 Add(ui, 1, "0x0E", "0x01", "0x01", "0x07;");

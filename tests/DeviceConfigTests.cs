@@ -28,6 +28,14 @@ namespace GarroLor.Tests
             ui.Call("tvDevicesInEeprom_DragDrop", tree, new DragEventArgs(new DataObject(child), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
         }
 
+        /// <summary>Slave 1, the echoing one, configured and started, as the first tab does it.</summary>
+        public static void StartEchoingSlave(TestUi ui)
+        {
+            Search(ui);
+            Drop(ui, "Device1", "Poll");
+            ui.Click("tsbStartAllDevices");
+        }
+
         public static string[] Eeprom(TestUi ui)
         {
             return ui.Get<TreeView>("tvDevicesInEEPROM").Nodes.Cast<TreeNode>()

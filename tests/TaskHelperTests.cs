@@ -134,14 +134,6 @@ namespace GarroLor.Tests
             }, 1, false);
         }
 
-        /// <summary>Slave 1, the echoing one, configured and started, as the earlier tabs do it.</summary>
-        public static void StartEchoingSlave(TestUi ui)
-        {
-            DeviceConfigTests.Search(ui);
-            DeviceConfigTests.Drop(ui, "Device1", "Poll");
-            ui.Click("tsbStartAllDevices");
-        }
-
         /// <summary>Starts a run with one of the Start menu items and waits for it to end.</summary>
         public static void Run(TestUi ui, string Item, bool HasExplicit = true)
         {
@@ -158,7 +150,7 @@ namespace GarroLor.Tests
         {
             TestUi.Run(ui =>
             {
-                StartEchoingSlave(ui);
+                DeviceConfigTests.StartEchoingSlave(ui);
                 AddTask(ui, menu => Output(menu, 1, "0x3412"));
                 AddTask(ui, menu => Input(menu, 1, 4660, 4660));
                 AddTask(ui, menu => Explicit(menu, 1, "SIM-LOOPBACK-8"));
@@ -182,7 +174,7 @@ namespace GarroLor.Tests
         {
             TestUi.Run(ui =>
             {
-                StartEchoingSlave(ui);
+                DeviceConfigTests.StartEchoingSlave(ui);
                 AddTask(ui, menu => Output(menu, 1, "0x3412"));
                 AddTask(ui, menu => Input(menu, 1, 0, 100));
                 AddTask(ui, menu => Explicit(menu, 1, "SIM-LOOPBACK-9"));
@@ -267,7 +259,7 @@ namespace GarroLor.Tests
         {
             TestUi.Run(ui =>
             {
-                StartEchoingSlave(ui);
+                DeviceConfigTests.StartEchoingSlave(ui);
                 AddTask(ui, menu => { Output(menu, 1, "0x3412"); Text(menu, "tbTaskDelay", "50"); });
                 AddRoutine(ui, "-1", "1");
                 ui.Click("ToolStripMenuItem_ContinueWhenError");
@@ -308,7 +300,7 @@ namespace GarroLor.Tests
                 ui.Click("tsbTaskHelperExportResult");
                 Assert.Contains(": No data to export.", ui.Messages);
 
-                StartEchoingSlave(ui);
+                DeviceConfigTests.StartEchoingSlave(ui);
                 AddTask(ui, menu => Output(menu, 1, "0x3412"));
                 AddTask(ui, menu => Input(menu, 1, 0, 1));
                 AddRoutine(ui, "1", "1");
@@ -327,8 +319,7 @@ namespace GarroLor.Tests
                 Assert.Contains("Total Error Count: 2", text);
 
                 // The task list goes to a CSV file and comes back the same, without its results.
-                string[][] before = ui.Get<DataGridView>("dgvTask").Rows.Cast<DataGridViewRow>()
-                    .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
+                string[][] before = TestUi.Cells(ui.Get<DataGridView>("dgvTask"));
                 string csv = Path.GetTempFileName() + ".csv";
                 ui.FileDialogAnswer(csv);
                 ui.Click("ToolStripMenuItem_TestDataExport");

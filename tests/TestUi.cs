@@ -156,6 +156,12 @@ namespace GarroLor.Tests
 
         public T Get<T>(string Name) { return Field<T>(Form, Name); }
 
+        /// <summary>Every cell of a grid as text, row by row.</summary>
+        public static string[][] Cells(DataGridView Grid)
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
+        }
+
         public static object Invoke(object Target, string Method, params object[] Args)
         {
             MethodInfo m = Target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
