@@ -649,8 +649,10 @@ namespace GarroLor
 
                 dgvTask.AllowDrop = true;
 
-                // Each += adds another subscription. A handler added more times than
-                // InitTaskStartUI removes it runs once per subscription on a single double-click.
+                // Removing first keeps one subscription each, however often the run was paused,
+                // so a double-click opens one editor.
+                dgvTask.CellDoubleClick -= dgvTask_CellDoubleClick;
+                dgvTaskInfo.CellDoubleClick -= dgvTaskInfo_CellDoubleClick;
                 dgvTask.CellDoubleClick += dgvTask_CellDoubleClick;
                 dgvTaskInfo.CellDoubleClick += dgvTaskInfo_CellDoubleClick;
 
@@ -685,8 +687,9 @@ namespace GarroLor
 
                 dgvTask.AllowDrop = true;
 
-                // Same subscription rule as in InitTaskStopUI; each call adds one more
-                // subscription to each handler.
+                // Same subscription rule as in InitTaskStopUI: one subscription each.
+                dgvTask.CellDoubleClick -= dgvTask_CellDoubleClick;
+                dgvTaskInfo.CellDoubleClick -= dgvTaskInfo_CellDoubleClick;
                 dgvTask.CellDoubleClick += dgvTask_CellDoubleClick;
                 dgvTaskInfo.CellDoubleClick += dgvTaskInfo_CellDoubleClick;
 

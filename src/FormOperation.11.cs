@@ -457,6 +457,8 @@ namespace GarroLor
                 try
                 {
                     while (IsPauseTaskPressed) { };
+                    // A Stop pressed while paused ends the run here, before another step runs.
+                    if (IsTaskStopPressed) break;
                     HighlightRow(TaskRowIndex);
 
                     if (dgvTask.InvokeRequired)

@@ -450,15 +450,12 @@ namespace GarroLor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void tsbTaskHelperStop_Click(object sender, EventArgs e)
+        private void tsbTaskHelperStop_Click(object sender, EventArgs e)
         {
             // The stop flag is set before any resume, so a paused run is released only after the
-            // stop is recorded.
+            // stop is recorded. The resume comes before the run's own end restores the stop UI.
             IsTaskStopPressed = true;
             AddTaskProgress($"[{DateTime.Now:yyyy-MM-dd HH:mm:ss:fff}] Task Stop Pressed.");
-
-            //Delay 0.5s 
-            await DelayAsync(500);
 
             // Determine whether you need to Resume
             if (IsPauseTaskPressed == true)

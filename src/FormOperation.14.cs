@@ -104,8 +104,9 @@ namespace GarroLor
 
                 if (!string.IsNullOrEmpty(cellValue) && cellValue.StartsWith("Index change detected"))
                 {
+                    // The row's count is taken before the row leaves the grid.
+                    TaskWarningCount -= Convert.ToInt32(row.Cells["dgvColumn_TaskStatusCount"].Value ?? 1);
                     dgvTaskStatusMsg.Rows.RemoveAt(i);
-                    TaskWarningCount--;
                     toolStripStatusLabel_TaskWarningCount.Text = TaskWarningCount.ToString();
                 }
             }

@@ -244,11 +244,15 @@ namespace GarroLor
         #region Interaction Event
 
         /// <summary>
-        /// Closing is always turned into Hide. The same form instance, with its controls and public
-        /// values, can then be shown again for the next step or for editing.
+        /// Closing the modeless Add menu is turned into Hide. The same form instance, with its
+        /// controls and public values, can then be shown again for the next step. The modal edit
+        /// menu really closes, so that ShowDialog ends and its owner is usable again.
         /// </summary>
         private void TaskMenu_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.Modal)
+                return;
+
             // Cancel the actual closing
             e.Cancel = true;
 

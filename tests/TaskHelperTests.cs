@@ -234,6 +234,9 @@ namespace GarroLor.Tests
                 });
                 Assert.Contains("Success: Edit Task Success", ui.Messages);
                 Assert.Equal("0x5678", Tasks(ui, "dgvColumnOutputIOModeStaticValueData")[2]);
+                // The modal edit menu gave the main window and the Add menu back.
+                Assert.True(ui.Form.Enabled);
+                Assert.True(ui.Get<TaskMenu>("_TaskMenu").Enabled);
                 Select(ui, 3);
                 ui.Dialog<TaskRoutine>(() => ui.Call("dgvTask_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, 3)), dialog =>
                 {
@@ -271,14 +274,30 @@ namespace GarroLor.Tests
                 Assert.Equal("Pause", Status(ui, "toolStripStatusLabel_TaskStatus"));
                 TestUi.Pump(200);
                 long paused = new FileInfo(ui.Get<string>("TempTaskFilePath")).Length;
+                // Four moves while paused are one warning row counted 4; Resume takes all four away.
+                for (int i = 0; i < 2; i++)
+                {
+                    Select(ui, 0);
+                    ui.Click("tsbTaskHelperLower");
+                    Select(ui, 1);
+                    ui.Click("tsbTaskHelperUpper");
+                }
+                Assert.Equal("4", Status(ui, "toolStripStatusLabel_TaskWarningCount"));
                 TestUi.Pump(300);
                 Assert.Equal(paused, new FileInfo(ui.Get<string>("TempTaskFilePath")).Length);
                 ui.Click("tsbTaskHelperPause");
                 Assert.Equal("Pause", ui.Get<ToolStripButton>("tsbTaskHelperPause").Text);
+                Assert.Equal("0", Status(ui, "toolStripStatusLabel_TaskWarningCount"));
                 TestUi.Until(() => new FileInfo(ui.Get<string>("TempTaskFilePath")).Length > paused);
 
+                // Stop while paused ends the run without another step.
+                ui.Click("tsbTaskHelperPause");
+                TestUi.Pump(200);
                 ui.Click("tsbTaskHelperStop");
                 TestUi.Until(() => ui.Get<ToolStripSplitButton>("toolStripSplitButton_Start").Enabled);
+                TestUi.Pump(600);
+                string log = File.ReadAllText(ui.Get<string>("TempTaskFilePath"));
+                Assert.DoesNotContain("TaskType:", log.Substring(log.IndexOf("Task Stop Pressed.")));
                 Assert.Equal("Stop", Status(ui, "toolStripStatusLabel_TaskStatus"));
                 Assert.Equal("✔\uFE0F", Tasks(ui, "dgvColumnResult")[0]);
 
@@ -286,6 +305,41 @@ namespace GarroLor.Tests
                 Assert.Empty(Tasks(ui));
                 Assert.Equal("Ready", Status(ui, "toolStripStatusLabel_TaskStatus"));
                 Assert.Equal("0", Status(ui, "toolStripStatusLabel_TaskErrorCount"));
+            });
+        }
+
+        [Fact]
+        public void PauseAndStopInTheLastDelayLeaveTheTabStopped()
+        {
+            TestUi.Run(ui =>
+            {
+                DeviceConfigTests.StartEchoingSlave(ui);
+                AddTask(ui, menu => { Output(menu, 1, "0x3412"); Text(menu, "tbTaskDelay", "1000"); });
+                var start = ui.Get<ToolStripSplitButton>("toolStripSplitButton_Start");
+                // The first run is paused in its last delay and ends by itself; the second is paused and stopped there.
+                foreach (bool stop in new[] { false, true })
+                {
+                    ui.Click("ToolStripMenuItem_ContinueWhenError");
+                    TestUi.Until(() => File.ReadAllText(ui.Get<string>("TempTaskFilePath")).Contains("Description:"));
+                    TestUi.Pump(200);
+                    ui.Click("tsbTaskHelperPause");
+                    if (stop) ui.Click("tsbTaskHelperStop");
+                    TestUi.Until(() => start.Enabled);
+                }
+                TestUi.Pump(700);
+                Assert.True(start.Enabled);
+                Assert.True(ui.Get<ToolStripButton>("tsbTaskHelperAdd").Enabled);
+                Assert.Equal("Stop", Status(ui, "toolStripStatusLabel_TaskStatus"));
+                Assert.Equal("Pause", ui.Get<ToolStripButton>("tsbTaskHelperPause").Text);
+
+                // One double-click opens one edit menu.
+                int menus = 0;
+                Action<Form> close = null;
+                close = menu => { menus++; ui.OnDialog = close; menu.Close(); };
+                ui.OnDialog = close;
+                TestUi.Invoke(ui.Get<DataGridView>("dgvTask"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+                ui.OnDialog = null;
+                Assert.Equal(1, menus);
             });
         }
 
