@@ -55,7 +55,8 @@ namespace GarroLor
         // Conventional Strings, Hex Strings和Hex Numbers的轉換
         public string ByteArr2Str(byte[] ByteArr, uint ArrLen)
         {
-            return new String(Encoding.UTF8.GetChars(ByteArr));
+            // Only the first ArrLen bytes are text; the rest of a reply buffer is padding.
+            return new String(Encoding.UTF8.GetChars(ByteArr, 0, (int)Math.Min(ArrLen, (uint)ByteArr.Length)));
         }
 
         public string HexByteArr2Str(byte[] ByteArr, uint ArrLen)

@@ -270,7 +270,10 @@ namespace GarroLor
                 // If no ID is parsed from the node text, the dialog still opens with SlaveID 0.
                 var Form = new EditEPR(SlaveID);
                 Form.EPRValueSaved += new EditEPR.EPRValueSavedHandler(OnEPRValueSaved);
-                Form.ShowDialog();
+                // Disposed once closed, so that no message box it owned lays it out again when
+                // Mono finalizes that message box.
+                using (Form)
+                    Form.ShowDialog();
             }
         }
 

@@ -646,9 +646,10 @@ namespace GarroLor
                                 tbInputField.Invoke(new Action(() => tbInputField.Text = HexString));
                             }
                         }
-
-                        await DelayAsync(200);
                     }
+
+                    // Every reader waits between reads, the selected slave's and the others'.
+                    await DelayAsync(200);
                 }
             }
             catch (Exception e) {

@@ -680,6 +680,9 @@ namespace GarroLor
                 tmpArrayBuffer[i] = Data[i];
             }
 
+            // As for Get Attribute, the stored length is reset first, so after a failure the
+            // format buttons show nothing of an earlier reply.
+            ExplicitMSGDataLen = 0;
             ret = dnmApi.DNMAPI_HandleSendExplicit(masterID, DesMACID, ServiceID, ClassID, InstanceID, DataLen, tmpArrayBuffer, ref ExplicitMSGDataLen, ExplicitMSGData);
 
             if (ret != 0)

@@ -637,6 +637,9 @@ namespace GarroLor
             {
                 return;
             }
+            // The selected row is the one written: under Mono a move or a delete selects a row
+            // without raising SelectionChanged.
+            GroupEpcEditingAttrRowIndex = dgvGroupEpc.SelectedCells[0].RowIndex;
             try
             {
                 // 讀取控制項之內容區
@@ -730,8 +733,9 @@ namespace GarroLor
             _TaskRoutine.SetEditInfo("", -1, 1, 0, -1);
             
             _TaskRoutine.RoutineConfirmed += TaskRoutine_RoutineConfirmed;
-            // 模態對話框
-            _TaskRoutine.ShowDialog(this);
+            // 模態對話框; disposed once closed, as the EPR dialog is.
+            using (_TaskRoutine)
+                _TaskRoutine.ShowDialog(this);
 
             // 如果對話框被取消或關閉，確保將引用設為 null
             if (_TaskRoutine != null)

@@ -355,8 +355,9 @@ namespace GarroLor
                         _TaskRoutine.RoutineConfirmed += TaskRoutine_RoutineConfirmed;
 
                         // ShowDialog is modal, so the code after it runs only once the routine
-                        // dialog has closed.
-                        _TaskRoutine.ShowDialog(this);
+                        // dialog has closed. It is disposed then, as the EPR dialog is.
+                        using (_TaskRoutine)
+                            _TaskRoutine.ShowDialog(this);
                         if (_TaskRoutine != null)
                         {
                             // Unsubscribing means the closed dialog no longer holds this form's
@@ -511,10 +512,12 @@ namespace GarroLor
                     // The handler is attached before the modal ShowDialog, for the same reason as
                     // for the routine editor.
                     _EditTaskMenu.TaskConfirmed += EditTaskMenu_TaskConfirmed;
-                    _EditTaskMenu.ShowDialog(this);
+                    using (_EditTaskMenu)
+                        _EditTaskMenu.ShowDialog(this);
 
-                    // After the modal dialog closes, the handler is detached and the field cleared
-                    // so the next double-click builds a fresh menu.
+                    // After the modal dialog closes, it is disposed (as the EPR dialog is), the
+                    // handler is detached and the field cleared so the next double-click builds a
+                    // fresh menu.
                     if (_EditTaskMenu != null)
                     {
                         _EditTaskMenu.TaskConfirmed -= new EventHandler(EditTaskMenu_TaskConfirmed);

@@ -62,15 +62,19 @@ namespace GarroLor.Tests
                 ui.Click("pbGroupMoveRowUp");
                 Assert.Equal("serial number", Rows(ui)[0][6]);
                 Assert.Equal("serial number", ui.Get<DataGridView>("dgvGroupEpc").SelectedCells[0].OwningRow.Cells[6].Value);
+                // Modify writes into the selected row, where the moved row now stands.
+                ui.Get<TextBox>("tbGroupEpcDescription").Text = "serial no";
+                ui.Click("pbGroupEpcModify");
+                Assert.Equal(new[] { "serial no", "name" }, Rows(ui).Select(r => r[6]));
                 ui.Click("pbGroupMoveRowDown");
-                Assert.Equal(new[] { "name", "serial number" }, Rows(ui).Select(r => r[6]));
+                Assert.Equal(new[] { "name", "serial no" }, Rows(ui).Select(r => r[6]));
 
                 ui.Get<DataGridView>("dgvGroupEpc").ClearSelection();
                 ui.Click("pbGroupDelete");
                 Assert.Contains("Warning: Please select a row to delete.", ui.Messages);
                 Select(ui, 0);
                 ui.Click("pbGroupDelete");
-                Assert.Equal("serial number", Assert.Single(Rows(ui))[6]);
+                Assert.Equal("serial no", Assert.Single(Rows(ui))[6]);
                 Assert.Single(ui.Get<System.Collections.IList>("GroupEpcMsgResultDataList"));
             }, 1, false);
         }
@@ -128,6 +132,8 @@ namespace GarroLor.Tests
                 TestUi.Until(() => ui.Get<Button>("pbGroupStart").Enabled);
                 string slaveError = "Error HandleSendExplicit: " + ui.Form.dnmApi.DNMAPI_GetErrorMSG(1152);
                 Assert.Equal(new[] { "SIM-LOOPBACK-8", "-", "4\u0012", slaveError }, Rows(ui).Select(r => r[7]));
+                // Under Mono that comparison skips NULs: the text is the reply's own bytes, not its buffer.
+                Assert.DoesNotContain(Rows(ui), r => r[7].IndexOf('\0') >= 0);
 
                 ui.Get<RadioButton>("rdbGroupBYTEFormat").Checked = true;
                 Assert.Equal(new[] { "[0x53] [0x49] [0x4D] [0x2D] [0x4C] [0x4F] [0x4F] [0x50] [0x42] [0x41] [0x43] [0x4B] [0x2D] [0x38] ", "-", "[0x34] [0x12] ", slaveError }, Rows(ui).Select(r => r[7]));

@@ -49,6 +49,41 @@ namespace GarroLor.Tests
         }
 
         [Fact]
+        public void SelectedSlavesInputKeepsChangingAfterOthersWereSelected()
+        {
+            TestUi.Run(ui =>
+            {
+                DeviceConfigTests.Search(ui);
+                DeviceConfigTests.Drop(ui, "Device1", "Poll");
+                DeviceConfigTests.Drop(ui, "Device2", "Poll");
+                DeviceConfigTests.Drop(ui, "Device4", "Cyclic");
+                ui.Get<TabControl>("tabControl1").SelectedIndex = 1;
+                TestUi.Pump(700);
+                ui.Click("tsbStartAllDevices");
+                TestUi.Until(() => new[] { 1, 2, 4 }.All(i => Convert.ToUInt32(ui.Get<Array>("IsSlaveActivate").GetValue(i)) == 0));
+                // Each click starts a reader; those of slaves no longer selected go on reading.
+                foreach (string slave in new[] { "1", "1", "1", "2", "2", "4" })
+                {
+                    ui.Get<Panel>("panelSlaveDevice").Controls.Find(slave, false).OfType<Button>().Single().PerformClick();
+                    TestUi.Pump(300);
+                }
+                // Slave 4's sine and ramp change with time; its input is shown about every 200 ms.
+                var input = ui.Get<TextBox>("tbInputField");
+                string shown = input.Text;
+                DateTime changed = DateTime.UtcNow, end = changed.AddSeconds(4);
+                while (DateTime.UtcNow < end)
+                {
+                    TestUi.Pump(20);
+                    if (input.Text == shown) continue;
+                    Assert.True(DateTime.UtcNow - changed < TimeSpan.FromSeconds(1), "no new input for " + (DateTime.UtcNow - changed));
+                    shown = input.Text;
+                    changed = DateTime.UtcNow;
+                }
+                Assert.True(DateTime.UtcNow - changed < TimeSpan.FromSeconds(1));
+            });
+        }
+
+        [Fact]
         public void StoppedDeviceShowsItsStatusAndStartsAgain()
         {
             TestUi.Run(ui =>
@@ -144,6 +179,9 @@ namespace GarroLor.Tests
                 ui.Get<TextBox>("tbSendEPCMSGServiceID").Text = "0x4B";
                 ui.Click("pbSendEPCMSG");
                 TestUi.Until(() => ui.Get<TextBox>("tbSendEPCMSGResponse").Text == "Error HandleSendExplicit: " + ui.Form.dnmApi.DNMAPI_GetErrorMSG(1152));
+                // After the failure a format shows nothing of the earlier reply.
+                Format(ui, "gbSendEPCMSGFormat", "Byte");
+                Assert.Equal("", ui.Get<TextBox>("tbSendEPCMSGResponse").Text);
             });
         }
     }
