@@ -208,9 +208,12 @@ namespace GarroLor
             Color ButtonColor = Color.Black;
             foreach (string title in AttributeTitle)
             {
-                // j walks dgvAttribute rows in the same order as the titles, so row j is expected
-                // to describe title j. When rows run out, ButtonColor keeps the last color found.
-                if (dgvAttribute.Columns[ButtonColomnIndex] is DataGridViewButtonColumn && j < dgvAttribute.Rows.Count)
+                // j is the dgvAttribute row of this title's own attribute, found by the same
+                // "ID{DeviceID} {AttributeName}" key: the rows of a device that failed to start
+                // stay in the grid but have no title here. When no row matches, ButtonColor keeps
+                // the last color found.
+                j = dgvAttribute.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => string.Format("ID{0} {1}", r.Cells["dgvAttributeID"].Value, r.Cells["dgvAttributeName"].Value) == title);
+                if (dgvAttribute.Columns[ButtonColomnIndex] is DataGridViewButtonColumn && j >= 0)
                 {
                     if (dgvAttribute.Rows[j].Cells[ButtonColomnIndex] is DataGridViewButtonCell cell)
                     {
@@ -221,7 +224,6 @@ namespace GarroLor
                         Console.WriteLine("Not Button Cell");
                     }
                 }
-                j++;
 
                 Chart DrawChart = new Chart();
                 // Half the panel width minus a margin puts two charts per row. For example, a 1000

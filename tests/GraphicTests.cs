@@ -120,23 +120,26 @@ namespace GarroLor.Tests
             TestUi.Run(ui =>
             {
                 Configure(ui, "Device4");
-                Open(ui, Analog, Counter);
+                // The rows of the device that fails come first.
+                Open(ui, Counter, Analog);
                 var grid = ui.Get<DataGridView>("dgvAttribute");
                 StartRx(ui);
                 Assert.Contains(ui.Messages, m => m.StartsWith("Error StartDevice: : Device 2 :"));
                 Func<int, bool> red = row => grid.Rows[row].DefaultCellStyle.BackColor == Color.Red;
-                Assert.Equal(new[] { false, false, true, true, true, true }, Enumerable.Range(0, 6).Select(red));
-                Assert.Equal(new object[] { true, true, false, false, false, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgvAttributeCheckBox"].Value));
+                Assert.Equal(new[] { true, true, true, true, false, false }, Enumerable.Range(0, 6).Select(red));
+                Assert.Equal(new object[] { false, false, false, false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgvAttributeCheckBox"].Value));
                 Assert.Equal(new[] { "ID4 Sine", "ID4 Ramp" }, Charts(ui).Select(c => c.Name));
+                // Each chart is drawn in the colour of its own attribute's row.
+                Assert.Equal(new[] { 4, 5 }.Select(row => grid.Rows[row].Cells["dgvAttributeColor"].Style.BackColor.ToArgb()), Charts(ui).Select(c => c.Series[0].Color.ToArgb()));
 
                 // The slave drops off the bus for a moment, and comes back.
                 ui.Form.dnmApi.DNMAPI_StopDevice(ui.MasterNo, 4);
-                TestUi.Until(() => red(0) && red(1));
-                Assert.StartsWith("Error Device 4 GetSlaveStatus :", (string)grid.Rows[0].Cells["dgvAttributeStatus"].Value);
+                TestUi.Until(() => red(4) && red(5));
+                Assert.StartsWith("Error Device 4 GetSlaveStatus :", (string)grid.Rows[4].Cells["dgvAttributeStatus"].Value);
                 ui.Form.dnmApi.DNMAPI_StartDevice(ui.MasterNo, 4);
-                TestUi.Until(() => !red(0) && !red(1));
-                Assert.Equal("OK", grid.Rows[0].Cells["dgvAttributeStatus"].Value);
-                Assert.True(red(2));
+                TestUi.Until(() => !red(4) && !red(5));
+                Assert.Equal("OK", grid.Rows[4].Cells["dgvAttributeStatus"].Value);
+                Assert.True(red(0));
                 StopRx(ui);
             });
         }
