@@ -161,14 +161,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
             return ChartAreas.FirstOrDefault(a => a.Name == Series.ChartArea) ?? ChartAreas.First();
         }
 
-        /// <summary>Finds the data point drawn within a few pixels of (X, Y).</summary>
+        /// <summary>Finds the data point drawn within a few pixels of (X, Y); of overlapping points, the newest, drawn last.</summary>
         public HitTestResult HitTest(int X, int Y)
         {
             if (ChartAreas.Count == 0) return new HitTestResult();
             foreach (Series series in Series)
             {
                 ChartArea area = AreaOf(series);
-                for (int i = 0; i < series.Points.Count; i++)
+                for (int i = series.Points.Count - 1; i >= 0; i--)
                 {
                     PointF at = Place(area, series, i);
                     if (Math.Abs(at.X - X) <= 4 && Math.Abs(at.Y - Y) <= 4)
