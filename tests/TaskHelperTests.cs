@@ -320,7 +320,8 @@ namespace GarroLor.Tests
                 foreach (bool stop in new[] { false, true })
                 {
                     ui.Click("ToolStripMenuItem_ContinueWhenError");
-                    TestUi.Until(() => File.ReadAllText(ui.Get<string>("TempTaskFilePath")).Contains("Description:"));
+                    string log = ui.Get<string>("TempTaskFilePath");
+                    TestUi.Until(() => File.Exists(log) && File.ReadAllText(log).Contains("Description:"));
                     TestUi.Pump(200);
                     ui.Click("tsbTaskHelperPause");
                     if (stop) ui.Click("tsbTaskHelperStop");
