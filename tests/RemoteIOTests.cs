@@ -8,11 +8,12 @@ namespace GarroLor.Tests
     /// <summary>The Remote Device IO Monitor tab: bus view, IO, attributes and explicit messages (jobs D).</summary>
     public class RemoteIOTests
     {
-        /// <summary>Configures slave 1 (the echoing one), starts all devices and selects it.</summary>
-        private static void SelectRunningSlave(TestUi ui)
+        /// <summary>Configures slave 1 (the echoing one) and the Others, starts all devices and selects slave 1.</summary>
+        private static void SelectRunningSlave(TestUi ui, params (string Device, string Connection)[] Others)
         {
             DeviceConfigTests.Search(ui);
             DeviceConfigTests.Drop(ui, "Device1", "Poll");
+            foreach (var other in Others) DeviceConfigTests.Drop(ui, other.Device, other.Connection);
             ui.Get<TabControl>("tabControl1").SelectedIndex = 1;
             TestUi.Pump(700);
             ui.Click("tsbStartAllDevices");
@@ -53,16 +54,10 @@ namespace GarroLor.Tests
         {
             TestUi.Run(ui =>
             {
-                DeviceConfigTests.Search(ui);
-                DeviceConfigTests.Drop(ui, "Device1", "Poll");
-                DeviceConfigTests.Drop(ui, "Device2", "Poll");
-                DeviceConfigTests.Drop(ui, "Device4", "Cyclic");
-                ui.Get<TabControl>("tabControl1").SelectedIndex = 1;
-                TestUi.Pump(700);
-                ui.Click("tsbStartAllDevices");
-                TestUi.Until(() => new[] { 1, 2, 4 }.All(i => Convert.ToUInt32(ui.Get<Array>("IsSlaveActivate").GetValue(i)) == 0));
+                SelectRunningSlave(ui, ("Device2", "Poll"), ("Device4", "Cyclic"));
+                TestUi.Until(() => new[] { 2, 4 }.All(i => Convert.ToUInt32(ui.Get<Array>("IsSlaveActivate").GetValue(i)) == 0));
                 // Each click starts a reader; those of slaves no longer selected go on reading.
-                foreach (string slave in new[] { "1", "1", "1", "2", "2", "4" })
+                foreach (string slave in new[] { "1", "1", "2", "2", "4" })
                 {
                     ui.Get<Panel>("panelSlaveDevice").Controls.Find(slave, false).OfType<Button>().Single().PerformClick();
                     TestUi.Pump(300);
