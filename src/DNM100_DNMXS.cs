@@ -117,7 +117,7 @@ namespace GarroLor
             if (FunctionRetCode == 1105)
                 return "The Poll connection has been established.";
             if (FunctionRetCode == 1106)
-                return "The Poll connection has been established.";
+                return "The Strobe connection has been established.";
             if (FunctionRetCode == 1107)
                 return "The COS connection has been established.";
             if (FunctionRetCode == 1108)

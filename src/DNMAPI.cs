@@ -133,14 +133,17 @@ namespace GarroLor
 
         public uint DNMAPI_CloseMaster(Byte MasterNo)
         {
-            uint ReCode = 0;
-            switch (DNMType)
+            lock (LockObject)
             {
-                case 1: ReCode = I7565Api.CloseModule(MasterNo); break;
-                case 2: ReCode = DNM100Api.CloseBoard(MasterNo); break;
-            }
+                uint ReCode = 0;
+                switch (DNMType)
+                {
+                    case 1: ReCode = I7565Api.CloseModule(MasterNo); break;
+                    case 2: ReCode = DNM100Api.CloseBoard(MasterNo); break;
+                }
 
-            return ReCode;
+                return ReCode;
+            }
         }
 
         public uint DNMAPI_GetDLLVersion()

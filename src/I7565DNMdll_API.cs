@@ -123,7 +123,7 @@ namespace GarroLor
         {
 
            
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_TotalI7565DNMModule"; 
            
             // Lookup by name alone finds only public methods and needs the name to be unique on
@@ -165,8 +165,8 @@ namespace GarroLor
                 // threw, the slot still holds the value passed in.
                 TotalCount = Convert.ToByte(objectPara[0]);
 
-                // Convert.ToUInt32(null) yields 0. So when Invoke threw, this returns 0 after the
-                // message box, with no separate error code.
+                // retObj starts as DNMAPI_DLL_GETMETHOD_ERROR, so when Invoke threw, that code comes
+                // back after the message box and is not read as success.
                 return Convert.ToUInt32(retObj) ;
             
         }
@@ -174,12 +174,12 @@ namespace GarroLor
 
 
         /// <summary>
-        /// Passes ComPort through and returns the library's result code. A failed Invoke also gives
-        /// 0, as in GetTotalModule.
+        /// Passes ComPort through and returns the library's result code. A failed Invoke gives
+        /// DNMAPI_DLL_GETMETHOD_ERROR, as in GetTotalModule.
         /// </summary>
         public UInt32 ActiveModule(Byte ComPort)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_ActiveModule";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -214,7 +214,7 @@ namespace GarroLor
         public UInt32 CloseModule(Byte ComPort)
         {
 
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
 
             string strMethodName = "I7565DNM_CloseModule";
 
@@ -251,7 +251,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 GetDLLVersion()
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_GetDLLVersion";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -278,7 +278,7 @@ namespace GarroLor
                 }
 
                 // The return value is whatever the library returns, converted to UInt32. A failed
-                // Invoke gives 0, which cannot be told apart from a real zero version.
+                // Invoke gives DNMAPI_DLL_GETMETHOD_ERROR.
                 return Convert.ToUInt32(retObj);
             }
         }
@@ -289,7 +289,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 GetFirmwareVersion(Byte ComPort)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_GetFirmwareVersion";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -323,7 +323,7 @@ namespace GarroLor
         public UInt32 ResetFirmware(Byte ComPort)
         {
             string strMethodName = "I7565DNM_ResetFirmware";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -354,7 +354,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 GetMasterMACID(Byte ComPort)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_GetMasterMACID";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -388,7 +388,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 SetMasterMACID(Byte ComPort, Byte MasterMACID)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_SetMasterMACID";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -420,7 +420,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 GetBaudRate(Byte ComPort)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_GetBaudRate";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -454,7 +454,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 SetBaudRate(Byte ComPort, Byte BaudRate)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_SetBaudRate";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -489,7 +489,7 @@ namespace GarroLor
         public UInt32 GetMasterStatus(Byte ComPort)
         {
             string strMethodName = "I7565DNM_GetMasterStatus";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -521,7 +521,7 @@ namespace GarroLor
         public UInt32 GetSlaveStatus(Byte ComPort, Byte DesMACID)
         {
             string strMethodName = "I7565DNM_GetSlaveStatus";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -550,7 +550,7 @@ namespace GarroLor
         public UInt32 StartDevice(Byte ComPort, Byte DesMACID)
         {
             string strMethodName = "I7565DNM_StartDevice";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -581,7 +581,7 @@ namespace GarroLor
         public UInt32 StopDevice(Byte ComPort, Byte DesMACID)
         {
             string strMethodName = "I7565DNM_StopDevice";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -612,7 +612,7 @@ namespace GarroLor
         public UInt32 StartAllDevice(Byte ComPort)
         {
             string strMethodName = "I7565DNM_StartAllDevice";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -644,7 +644,7 @@ namespace GarroLor
         public UInt32 StopAllDevice(Byte ComPort)
         {
             string strMethodName = "I7565DNM_StopAllDevice";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -676,7 +676,7 @@ namespace GarroLor
         public UInt32 SearchAllDevices(Byte ComPort)
         {
             string strMethodName = "I7565DNM_SearchAllDevices";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -708,7 +708,7 @@ namespace GarroLor
         public UInt32 SearchSpecificDevice(Byte ComPort, UInt16 ListCount, Byte[] DesMACIDList)
         {
             string strMethodName = "I7565DNM_SearchSpecificDevice";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -741,7 +741,7 @@ namespace GarroLor
         public UInt32 IsSearchOK(Byte ComPort)
         {
             string strMethodName = "I7565DNM_IsSearchOK";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -775,7 +775,7 @@ namespace GarroLor
             Byte[] Type, UInt16[] DeviceInputLen, UInt16[] DeviceOutputLen)
         {
             string strMethodName = "I7565DNM_GetSearchedDevices";
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
             {
@@ -814,7 +814,7 @@ namespace GarroLor
             UInt16[] InputDataLenList, UInt16[] OutputDataLenList, UInt16[] EPR_List)
         {
 
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
 
             string strMethodName = "I7565DNM_GetScanList";
             MethodInfo method = type.GetMethod(strMethodName);
@@ -853,7 +853,7 @@ namespace GarroLor
         public UInt32 AddDevice(Byte ComPort, Byte DesMACID, UInt16 Explicit_EPR)
         {
             
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_AddDevice";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -887,7 +887,7 @@ namespace GarroLor
         public UInt32 AddIOConnection(Byte ComPort, Byte DesMACID, Byte ConType, 
             UInt16 DeviceInputLen, UInt16 DeviceOutputLen, UInt16 EPR)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_AddIOConnection";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -924,7 +924,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 GetAttributeW(Byte ComPort, Byte DesMACID, UInt16 ClassID, UInt16 InstanceID, Byte AttributeID)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_GetAttributeW";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -956,7 +956,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 IsGetAttributeOK(Byte ComPort, Byte DesMACID)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_IsGetAttributeOK";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -988,7 +988,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 GetAttributeValue(Byte ComPort, Byte DesMACID, ref UInt16 DataLen, Byte[] Data)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_GetAttributeValue";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1025,7 +1025,7 @@ namespace GarroLor
         public UInt32 SetAttributeW(Byte ComPort, Byte DesMACID, UInt16 ClassID, UInt16 InstanceID, Byte AttributeID,
             UInt16 DataLen, Byte[] Data)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_SetAttributeW";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1059,7 +1059,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 IsSetAttributeOK(Byte ComPort, Byte DesMACID)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_IsSetAttributeOK";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1090,7 +1090,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 RemoveDevice(Byte ComPort, Byte DesMACID)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_RemoveDevice";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1123,7 +1123,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 ClearAllConfig(Byte ComPort)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_ClearAllConfig";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1157,7 +1157,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 ReadInputData(Byte ComPort, Byte DesMACID, Byte ConType, ref UInt16 IOLen, Byte[] IOData)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_ReadInputData";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1192,7 +1192,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 WriteOutputData(Byte ComPort, Byte DesMACID, Byte ConType, UInt16 IOLen, Byte[] IOData)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_WriteOutputData";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1226,7 +1226,7 @@ namespace GarroLor
         public UInt32 SendExplicitMSG_W(Byte ComPort, Byte DesMACID, Byte ServiceID,  UInt16 ClassID, UInt16 InstanceID,
             UInt16 DataLen, Byte[] Data)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_SendExplicitMSG_W";
 
             MethodInfo method = type.GetMethod(strMethodName);
@@ -1262,7 +1262,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 IsExplicitMSGRespOK(Byte ComPort, Byte DesMACID)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_IsExplicitMSGRespOK";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1293,7 +1293,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 GetExplicitMSGRespValue(Byte ComPort, Byte DesMACID, ref UInt16 DataLen, Byte[] Data)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_GetExplicitMSGRespValue";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1327,7 +1327,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 ReadbackOutputData(Byte ComPort, Byte DesMACID, Byte ConType, ref UInt16 IOLen, Byte[] IOData)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_ReadbackOutputData";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1362,7 +1362,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 DisableKeepAliveMsg(Byte ComPort, Byte DesMACID)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_DisableKeepAliveMsg";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1395,7 +1395,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 PauseIOConnection(Byte ComPort, Byte DesMACID)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_PauseIOConnection";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)
@@ -1427,7 +1427,7 @@ namespace GarroLor
         /// </summary>
         public UInt32 ResumeIOConnection(Byte ComPort, Byte DesMACID)
         {
-            object retObj = null;
+            object retObj = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string strMethodName = "I7565DNM_ResumeIOConnection";
             MethodInfo method = type.GetMethod(strMethodName);
             if (method == null)

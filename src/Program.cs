@@ -7,7 +7,8 @@ namespace GarroLor
     /// Wraps the DNM100 type from the driver assembly through reflection. Every public method looks
     /// its driver method up by name on each call, packs the arguments into an object array in the
     /// driver's parameter order, invokes it on the one shared instance and converts the result to
-    /// UInt32. Driver exceptions are shown in a message box and are not passed on to the caller.
+    /// UInt32. Driver exceptions are shown in a message box, and the call then returns
+    /// DNMAPI_DLL_GETMETHOD_ERROR.
     /// </summary>
     class DNM100dll_API
     {
@@ -96,7 +97,7 @@ namespace GarroLor
         {
             string methodName = "DNM100_TotalDNM100Board";
             //The result of the API will save in funcRetult
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             //Get method
             //Method is not thread safe.
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
@@ -130,15 +131,15 @@ namespace GarroLor
             // unchanged. BoardIDList is an array, a reference type, so the driver fills the
             // caller's own array and it needs no copy-back.
             TotalBoards = Convert.ToByte(parameters[0]); //Get back the parameters
-            // After a caught exception funcRetult is still null, and Convert.ToUInt32(null) yields
-            // 0, so the caller gets 0 once the message box is closed. Every method below ends the
+            // After a caught exception funcRetult still holds DNMAPI_DLL_GETMETHOD_ERROR, so the
+            // caller gets that code once the message box is closed. Every method below ends the
             // same way.
             return Convert.ToUInt32(funcRetult);
         }
         public UInt32 ActiveBoard(Byte BoardNo)
         {
             string methodName = "DNM100_ActiveBoard";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -162,7 +163,7 @@ namespace GarroLor
         public UInt32 CloseBoard(Byte BoardNo)
         {
             string methodName = "DNM100_CloseBoard";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -184,7 +185,7 @@ namespace GarroLor
         public UInt32 GetDLLVersion()
         {
             string methodName = "DNM100_GetDLLVersion";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -196,7 +197,7 @@ namespace GarroLor
             {
                 // A null argument array is accepted only for a method with no parameters. If the
                 // driver method takes any, Invoke throws TargetParameterCountException, which is
-                // caught below and yields 0.
+                // caught below and yields DNMAPI_DLL_GETMETHOD_ERROR.
                 funcRetult = method.Invoke(instance, null);
             }
             catch (Exception dllException)
@@ -208,7 +209,7 @@ namespace GarroLor
         public UInt32 GetFirmwareVersion(Byte BoardNo)
         {
             string methodName = "DNM100_GetFirmwareVersion";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -230,7 +231,7 @@ namespace GarroLor
         public UInt32 ResetFirmware(Byte BoardNo)
         {
             string methodName = "DNM100_ResetFirmware";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -252,7 +253,7 @@ namespace GarroLor
         public UInt32 GetMasterMACID(Byte BoardNo)
         {
             string methodName = "DNM100_GetMasterMACID";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -274,7 +275,7 @@ namespace GarroLor
         public UInt32 SetMasterMACID(Byte BoardNo, Byte MasterMACID)
         {
             string methodName = "DNM100_SetMasterMACID";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -296,7 +297,7 @@ namespace GarroLor
         public UInt32 GetBaudRate(Byte BoardNo)
         {
             string methodName = "DNM100_GetBaudRate";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -318,7 +319,7 @@ namespace GarroLor
         public UInt32 SetBaudRate(Byte BoardNo, Byte BaudRate)
         {
             string methodName = "DNM100_SetBaudRate";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -340,7 +341,7 @@ namespace GarroLor
         public UInt32 GetMasterStatus(Byte BoardNo)
         {
             string methodName = "DNM100_GetMasterStatus";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -357,13 +358,13 @@ namespace GarroLor
                 MessageBox.Show("Please make sure if DNM100 SDK and Driver has Install correctly.\n" + "DNM100_GetMasterStatus: " + dllException.Message);
             }
             // When the method exists, the driver's result is returned as is, and a caught
-            // exception gives 0 after the message box.
+            // exception gives DNMAPI_DLL_GETMETHOD_ERROR after the message box.
             return Convert.ToUInt32(funcRetult);
         }
         public UInt32 GetSlaveStatus(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_GetSlaveStatus";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -384,7 +385,7 @@ namespace GarroLor
         public UInt32 StartDevice(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_StartDevice";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -406,7 +407,7 @@ namespace GarroLor
         public UInt32 StopDevice(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_StopDevice";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -428,7 +429,7 @@ namespace GarroLor
         public UInt32 StartAllDevice(Byte BoardNo)
         {
             string methodName = "DNM100_StartAllDevice";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -450,7 +451,7 @@ namespace GarroLor
         public UInt32 StopAllDevice(Byte BoardNo)
         {
             string methodName = "DNM100_StopAllDevice";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -472,7 +473,7 @@ namespace GarroLor
         public UInt32 SearchAllDevices(Byte BoardNo)
         {
             string methodName = "DNM100_SearchAllDevices";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -493,7 +494,7 @@ namespace GarroLor
         }
         public UInt32 SearchSpecificDevice(Byte BoardNo, UInt16 ListCount, Byte[] DesMACIDList)
         {
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             string methodName = "DNM100_SearchSpecificDevice";
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
@@ -518,7 +519,7 @@ namespace GarroLor
         public UInt32 IsSearchOK(Byte BoardNo)
         {
             string methodName = "DNM100_IsSearchOK";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -540,7 +541,7 @@ namespace GarroLor
         public UInt32 GetSearchedDevices(Byte BoardNo, ref UInt16 TotalDevices, Byte[] DesMacID, Byte[] Type, UInt16[] DeviceInputLen, UInt16[] DeviceOutputLen)
         {
             string methodName = "DNM100_GetSearchedDevices";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -568,7 +569,7 @@ namespace GarroLor
         public UInt32 GetScanList(Byte BoardNo, ref UInt16 TotalDevices, Byte[] DesMACIDList, Byte[] ConnectionTypeList, UInt16[] InputDataLenList, UInt16[] OutputDataLenList, UInt16[] EPR_List)
         {
             string methodName = "DNM100_GetScanList";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -595,7 +596,7 @@ namespace GarroLor
         public UInt32 AddDevice(Byte BoardNo, Byte DesMACID, UInt16 Explicit_EPR)
         {
             string methodName = "DNM100_AddDevice";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -618,7 +619,7 @@ namespace GarroLor
         public UInt32 AddIOConnection(Byte BoardNo, Byte DesMACID, Byte ConType, UInt16 DeviceInputLen, UInt16 DeviceOutputLen, UInt16 EPR)
         {
             string methodName = "DNM100_AddIOConnection";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -642,7 +643,7 @@ namespace GarroLor
         public UInt32 GetAttributeW(Byte BoardNo, Byte DesMACID, UInt16 ClassID, UInt16 InstanceID, Byte AttributeID)
         {
             string methodName = "DNM100_GetAttributeW";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -664,7 +665,7 @@ namespace GarroLor
         public UInt32 IsGetAttributeOK(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_IsGetAttributeOK";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -686,7 +687,7 @@ namespace GarroLor
         public UInt32 GetAttributeValue(Byte BoardNo, Byte DesMACID, ref UInt16 DataLen, Byte[] Data)
         {
             string methodName = "DNM100_GetAttributeValue";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -713,7 +714,7 @@ namespace GarroLor
         public UInt32 SetAttributeW(Byte BoardNo, Byte DesMACID, UInt16 ClassID, UInt16 InstanceID, Byte AttributeID, UInt16 DataLen, Byte[] Data)
         {
             string methodName = "DNM100_SetAttributeW";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -736,7 +737,7 @@ namespace GarroLor
         public UInt32 IsSetAttributeOK(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_IsSetAttributeOK";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -758,7 +759,7 @@ namespace GarroLor
         public UInt32 RemoveDevice(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_RemoveDevice";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -780,7 +781,7 @@ namespace GarroLor
         public UInt32 ClearAllConfig(Byte BoardNo)
         {
             string methodName = "DNM100_ClearAllConfig";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -802,7 +803,7 @@ namespace GarroLor
         public UInt32 ReadInputData(Byte ComPort, Byte DesMACID, Byte ConType, ref UInt16 IOLen, Byte[] IOData)
         {
             string methodName = "DNM100_ReadInputData";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -821,14 +822,14 @@ namespace GarroLor
                 MessageBox.Show("Please make sure if DNM100 SDK and Driver has Install correctly.\n" + "DNM100_ReadInputData: " + dllException.Message);
             }
             // Index 3 is the position of IOLen above. A caught exception leaves IOLen at its input
-            // value and returns 0.
+            // value and returns DNMAPI_DLL_GETMETHOD_ERROR.
             IOLen = Convert.ToUInt16(parameters[3]);
             return Convert.ToUInt32(funcRetult);
         }
         public UInt32 WriteOutputData(Byte ComPort, Byte DesMACID, Byte ConType, UInt16 IOLen, Byte[] IOData)
         {
             string methodName = "DNM100_WriteOutputData";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -851,7 +852,7 @@ namespace GarroLor
         public UInt32 SendExplicitMSG_W(Byte BoardNo, Byte DesMACID, Byte ServiceID, UInt16 ClassID, UInt16 InstanceID, UInt16 DataLen, Byte[] Data)
         {
             string methodName = "DNM100_SendExplicitMSG_W";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -874,7 +875,7 @@ namespace GarroLor
         public UInt32 IsExplicitMSGRespOK(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_IsExplicitMSGRespOK";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -896,7 +897,7 @@ namespace GarroLor
         public UInt32 GetExplicitMSGRespValue(Byte BoardNo, Byte DesMACID, ref UInt16 DataLen, Byte[] Data)
         {
             string methodName = "DNM100_GetExplicitMSGRespValue";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -923,7 +924,7 @@ namespace GarroLor
         public UInt32 ReadbackOutputData(Byte ComPort, Byte DesMACID, Byte ConType, ref UInt16 IOLen, Byte[] IOData)
         {
             string methodName = "DNM100_ReadbackOutputData";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -954,7 +955,7 @@ namespace GarroLor
         public UInt32 DisableKeepAliveMsg(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_DisableKeepAliveMsg";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -976,7 +977,7 @@ namespace GarroLor
         public UInt32 PauseIOConnection(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_PauseIOConnection";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
@@ -998,7 +999,7 @@ namespace GarroLor
         public UInt32 ResumeIOConnection(Byte BoardNo, Byte DesMACID)
         {
             string methodName = "DNM100_ResumeIOConnection";
-            object funcRetult = null;
+            object funcRetult = DNMAPI.DNMAPI_DLL_GETMETHOD_ERROR;
             System.Reflection.MethodInfo method = type.GetMethod(methodName);
             if (method == null)
             {
