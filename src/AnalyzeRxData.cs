@@ -43,8 +43,9 @@ namespace GarroLor
             {
                 // Start is encoded as byte.bit: the integer part is the byte index and only the
                 // first digit after the point is the bit number, 0..7. For example, Start 2.5
-                // gives byte 2, bit 5.
-                string[] StartInfo = Start.ToString().Split('.');
+                // gives byte 2, bit 5. The invariant culture keeps the point whatever the user's
+                // decimal separator is.
+                string[] StartInfo = Start.ToString(System.Globalization.CultureInfo.InvariantCulture).Split('.');
                 StartByte = Convert.ToInt32(StartInfo[0]);
                 // With no fractional part the bit is 0, the least significant bit. The digit comes
                 // from the character's offset from '0'.
@@ -444,13 +445,14 @@ namespace GarroLor
                     uint DecimalPart = (uint)(_Value & 0x7FFFFF);
                     float DecimalValue;
                     // An exponent field of 0 has no implicit leading 1, so the mantissa is used
-                    // alone.
+                    // alone, and it scales by 2^-126 as a field of 1 does.
                     if (Exponent == -127)
                     {
                         // Dividing by 1 << 23 = 8388608 scales the 23-bit mantissa into [0, 1).
                         // For example, 0x3FC00000 has field 127 and mantissa 0x400000, giving 1 +
                         // 0.5 = 1.5 * 2^0 = 1.5.
                         DecimalValue = (float)DecimalPart / (1 << 23);
+                        Exponent = -126;
                     }
                     else
                     {

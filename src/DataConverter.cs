@@ -56,7 +56,7 @@ namespace GarroLor
         public string ByteArr2Str(byte[] ByteArr, uint ArrLen)
         {
             // Only the first ArrLen bytes are text; the rest of a reply buffer is padding.
-            return new String(Encoding.UTF8.GetChars(ByteArr, 0, (int)Math.Min(ArrLen, (uint)ByteArr.Length)));
+            return new String(Encoding.UTF8.GetChars(ByteArr, 0, (int)ArrLen));
         }
 
         public string HexByteArr2Str(byte[] ByteArr, uint ArrLen)
@@ -155,11 +155,11 @@ namespace GarroLor
             {
                 Console.WriteLine("Err ConvertHexStr2Float: wrong format");
             }
-            float num = 0;
+            float num = float.NaN;
             try
             {
                 // BitConverter uses the machine's byte order. An exception is caught here and the
-                // method returns 0.
+                // method returns NaN, which no reading can be mistaken for.
                 num = BitConverter.ToSingle(HexArr, 0);
             }
             catch (System.Exception ex)

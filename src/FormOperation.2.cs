@@ -56,6 +56,9 @@ namespace GarroLor
         string TempTaskFilePath = "";
 
         private ToolTip ToolTipDgvRemoteSlaveInfo = new ToolTip();
+        // One tooltip for the controls that set theirs when the mouse hovers over them, so each
+        // hover makes no new component.
+        private ToolTip ToolTipMouseHover = new ToolTip();
         private int _rowIndexFromMouseDown = -1;
         private Rectangle _dragBoxFromMouseDown = Rectangle.Empty;
         private int _insertRowIndex = -1;
@@ -197,7 +200,7 @@ namespace GarroLor
 
         private void tbMasterStatus_MouseHover(object sender, EventArgs e)
         {
-            ToolTip ToolTipMasterStatus = new ToolTip();
+            ToolTip ToolTipMasterStatus = ToolTipMouseHover;
             ToolTipMasterStatus.SetToolTip(this.tbMasterStatus, tbMasterStatus.Text);
         }
 

@@ -875,47 +875,47 @@ namespace GarroLor
         }
         private void pbStartDevice_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = new ToolTip();
+            ToolTip tip = ToolTipMouseHover;
             tip.SetToolTip(pbStartDevice, "Start device");
         }
         private void pbStopDevice_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = new ToolTip();
+            ToolTip tip = ToolTipMouseHover;
             tip.SetToolTip(pbStopDevice, "Stop device");
         }
         private void pbPauseIO_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = new ToolTip();
+            ToolTip tip = ToolTipMouseHover;
             tip.SetToolTip(pbPauseIO, "Pause IO Connection\r\n(Reserve explicit connection)");
         }
         private void pbResumeIO_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = new ToolTip();
+            ToolTip tip = ToolTipMouseHover;
             tip.SetToolTip(pbResumeIO, "Resume IO Connection");
         }
         private void tbErrorMSG_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = new ToolTip();
+            ToolTip tip = ToolTipMouseHover;
             tip.SetToolTip(tbSlaveStatus, tbSlaveStatus.Text);
         }
         private void pbSend_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = new ToolTip();
+            ToolTip tip = ToolTipMouseHover;
             tip.SetToolTip(pbSend, "Write output data");
         }
         private void pbGetAttribute_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = new ToolTip();
+            ToolTip tip = ToolTipMouseHover;
             tip.SetToolTip(pbGetAttribute, "Get attribute");
         }
         private void pbSetAttribute_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = new ToolTip();
+            ToolTip tip = ToolTipMouseHover;
             tip.SetToolTip(pbSetAttribute, "Set attribute");
         }
         private void pbSendEPCMSG_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = new ToolTip();
+            ToolTip tip = ToolTipMouseHover;
             tip.SetToolTip(pbSendEPCMSG, "Send explicit message");
         }
 
@@ -931,6 +931,7 @@ namespace GarroLor
             dgvRawData.Rows.Clear();
             dgvAttribute.Rows.Clear();
             dgvValue.Rows.Clear();
+            foreach (Control OldChart in flowLayoutPanelRxGraph.Controls.Cast<Control>().ToList()) OldChart.Dispose();
             flowLayoutPanelRxGraph.Controls.Clear();
             tbRxReceiveDataCount.Text = "";
             tbLogLastUpdateTime.Text = "";

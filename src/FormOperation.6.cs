@@ -60,6 +60,7 @@ namespace GarroLor
                         myXmlLoaderSettings.ValidationType = ValidationType.Schema;
 
                         myXmlLoaderSettings.Schemas = XSDLoader;
+                        myXmlLoaderSettings.CloseInput = true;
 
                         myXmlLoaderSettings.ValidationEventHandler += new ValidationEventHandler(ValidationCallBack);
 
@@ -101,9 +102,9 @@ namespace GarroLor
             {
                 XmlDocument doc = new XmlDocument();
 
-                // Encoding.Unicode is UTF-16 little-endian. StreamReader still follows a byte
-                // order mark if the file has one, so this setting only governs files without one.
-                using (StreamReader XMLStreamReader = new StreamReader(XMLFileName, Encoding.Unicode))
+                // A file without a byte order mark is read as UTF-8, the XML default. StreamReader
+                // still follows a byte order mark if the file has one, such as UTF-16's.
+                using (StreamReader XMLStreamReader = new StreamReader(XMLFileName, Encoding.UTF8))
                 {
                     doc.Load(XMLStreamReader);
                 }
@@ -449,7 +450,7 @@ namespace GarroLor
                     dgvValue.Rows[RowIndex].Cells["dgvValueHighLight"].Tag = "NotHighLight"; // Set Tag
                 }
                 Thread GraphicRxWorker = new Thread(new ParameterizedThreadStart(GraphicReadInputData));
-                GraphicRxWorker.Name = Convert.ToString(SlaveDeviceID);
+                GraphicRxWorker.Name = Convert.ToString(IOInfo.DeviceID);
                 GraphicRxThread.Add(GraphicRxWorker);
                 RunningThreads.Add(GraphicRxWorker);
                 // IOInfo is the thread's only argument; GraphicReadInputData casts it back to
@@ -528,8 +529,10 @@ namespace GarroLor
             }
             catch (Exception ex)
             {
-                // A failure here is only written to the console, and IsSaveLogEnabled stays true.
+                // The user is told, and reading goes on without a log.
                 Console.WriteLine("Error AddCSVHeader: " + ex.Message);
+                IsSaveLogEnabled = false;
+                MessageBox.Show("Error AddCSVHeader: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -176,6 +176,8 @@ namespace GarroLor
         private void InitChartInfo(List<ParseXML> RxXMLList)
         {
             tsdbChartType.Image = GarroLor.Properties.Resources.ChartLine;
+            // The charts of the last session are disposed, not only removed, so their handles go.
+            foreach (Control OldChart in flowLayoutPanelRxGraph.Controls.Cast<Control>().ToList()) OldChart.Dispose();
             flowLayoutPanelRxGraph.Controls.Clear();
             tsdbChartShowFormat.Image = GarroLor.Properties.Resources.ShowDouble;
             flowLayoutPanelRxGraph.FlowDirection = FlowDirection.LeftToRight;
@@ -574,7 +576,7 @@ namespace GarroLor
         }
         private void checkBoxShowHighLight_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip TooltipForcheckBoxShowHighLight = new ToolTip();
+            ToolTip TooltipForcheckBoxShowHighLight = ToolTipMouseHover;
             TooltipForcheckBoxShowHighLight.SetToolTip(checkBoxShowHighLight, "Show high light");
         }
         private void dgvRemoteSlaveInfo_CellMouseEnter(object sender, DataGridViewCellEventArgs e)

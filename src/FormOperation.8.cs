@@ -57,11 +57,11 @@ namespace GarroLor
                                 {
                                     string value = row.Cells[i].Value?.ToString() ?? string.Empty; // 如果前面的值為 null，則返回 ?? 運算符右邊的值。
                                     value = value.Replace("\r", "").Replace("\n", "");
-                                    // Only fields with a comma are quoted, which is what the
-                                    // import split expects.
-                                    if (value.Contains(","))
+                                    // Only fields with a comma or a quote are quoted, which is
+                                    // what the import split expects; a quote inside is doubled.
+                                    if (value.Contains(",") || value.Contains("\""))
                                     {
-                                        value = "\"" + value + "\"";
+                                        value = "\"" + value.Replace("\"", "\"\"") + "\"";
                                     }
                                     values.Add(value);
                                 }
@@ -112,8 +112,10 @@ namespace GarroLor
                                 for (int i = 0; i < values.Length; i++)
                                 {
                                     // This strips the quotes that export adds around fields
-                                    // containing a comma, so "a,b" comes back as a,b.
-                                    values[i] = values[i].Trim('"');
+                                    // containing a comma or a quote and undoes the doubled
+                                    // quotes, so "a,b" comes back as a,b and "a""b" as a"b.
+                                    if (values[i].Length > 1 && values[i].StartsWith("\"") && values[i].EndsWith("\""))
+                                        values[i] = values[i].Substring(1, values[i].Length - 2).Replace("\"\"", "\"");
                                 }
 
                                 int maxColumns = dgvGroupEpc.Columns.Count;
@@ -402,9 +404,9 @@ namespace GarroLor
             }
             catch (Exception ex)
             {
-                // Errors only go to the console. The user sees the run end, and the row where it
-                // stopped has no result.
+                // The user is told why the run ended; the row where it stopped has no result.
                 Console.WriteLine("Error pbGroupStart_Click: " + ex.Message);
+                MessageBox.Show("Error pbGroupStart_Click: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // Restores the controls after a normal finish or a caught exception.

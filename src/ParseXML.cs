@@ -4,6 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Text;
 using System.Xml;
+using System.Globalization;
 
 namespace GarroLor
 {
@@ -297,10 +298,10 @@ namespace GarroLor
         /// <returns></returns>
         private float? GetNodeFloatValue(XmlNode Parent, string ChildNodeName, XmlNamespaceManager manager){
             float result;
-            // float.TryParse uses the current culture, so "2.5" may fail where a comma is the
-            // decimal separator. Missing or unparsable text gives null; for example, "abc" becomes
-            // null.
-            return float.TryParse(GetNodeValue(Parent, ChildNodeName, manager), out result) ? (float?)result : null;
+            // The file's numbers are schema floats with a point, so they are read in the invariant
+            // culture, whatever the user's decimal separator is. Missing or unparsable text gives
+            // null; for example, "abc" becomes null.
+            return float.TryParse(GetNodeValue(Parent, ChildNodeName, manager), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result) ? (float?)result : null;
         }
 
         /// <summary>
@@ -320,7 +321,7 @@ namespace GarroLor
                 Console.WriteLine("DataConvertToType: " + type);
             }
             foreach (var start in Start){
-                Console.WriteLine("Start: " + start.Value.ToString());
+                Console.WriteLine("Start: " + start.ToString());
             }
             foreach (var unit in Unit){
                 Console.WriteLine("unit: " + unit);

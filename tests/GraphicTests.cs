@@ -115,6 +115,35 @@ namespace GarroLor.Tests
         }
 
         [Fact]
+        public void ABitStartIsReadAsByteAndBitWhereTheDecimalSeparatorIsAComma()
+        {
+            TestUi.Run(ui =>
+            {
+                CultureInfo culture = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    DeviceConfigTests.Search(ui);
+                    DeviceConfigTests.Drop(ui, "Device1", "Poll");
+                    string bit = "<Attribute><Name>Bit1</Name><DataConvertToType>Bool</DataConvertToType><Start>0.1</Start></Attribute>";
+                    Open(ui, GraphicXmlTests.Write(GraphicXmlTests.Device("1", "1", "8", bit)));
+                    StartRx(ui);
+                    // Slave 1 echoes its outputs: bit 1 of byte 0 is set, and no other bit.
+                    ui.Form.dnmApi.DNMAPI_WriteOutputData(ui.MasterNo, 1, 1, 8, new byte[] { 2, 0, 0, 0, 0, 0, 0, 0 });
+                    // The raw data row of a read comes after its value rows.
+                    TestUi.Until(() => (string)ui.Get<DataGridView>("dgvRawData").Rows.Cast<DataGridViewRow>().Last().Cells["dgvRawDataData"].Value == "02 00 00 00 00 00 00 00");
+                    Assert.Equal("True", Value(ui, "Bit1").Cells["dgvValueValue"].Value);
+                    StopRx(ui);
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = culture;
+                    CultureInfo.DefaultThreadCurrentCulture = null;
+                }
+            });
+        }
+
+        [Fact]
         public void DeviceThatFailsIsMarkedUntilItReadsAgain()
         {
             TestUi.Run(ui =>
