@@ -607,10 +607,12 @@ namespace GarroLor
                                 {
                                     IsTaskStopPressed = true;
                                 }
-                                // TaskRowIndex is not advanced, so the next pass evaluates this
-                                // routine row again.
+                                // An endless routine has no count to run out, so the run goes
+                                // on with the next row, and ends when that row is not valid.
                                 TaskResult = false;
                                 SetTaskResult(TaskRowIndex, TaskResult);
+                                TaskRowIndex++;
+                                if (!IsRoutineRowValid(TaskRowIndex)) break;
                                 continue;
                             }
                             //ok
@@ -632,10 +634,13 @@ namespace GarroLor
                     {
                         // Any other task type, including the empty string returned for a missing
                         // row, counts as a failure and moves to the next row without
-                        // SetTaskResult.
+                        // SetTaskResult. As after any other failed row, Stop When Error ends the
+                        // run, and so does a next row that is not valid.
                         AddStatusMsg(1, "Unexpected TaskType: " + TaskType);
                         TaskResult = false;
+                        if (TaskStopWhenError) IsTaskStopPressed = true;
                         TaskRowIndex++;
+                        if (!IsRoutineRowValid(TaskRowIndex)) break;
                         continue;
                     }
 
@@ -724,7 +729,7 @@ namespace GarroLor
         /// </summary>
         private bool IsRoutineRowValid(int TaskRowIndex)
         {
-            if (TaskRowIndex < dgvTask.Rows.Count && !dgvTask.Rows[TaskRowIndex].IsNewRow)
+            if (TaskRowIndex >= 0 && TaskRowIndex < dgvTask.Rows.Count && !dgvTask.Rows[TaskRowIndex].IsNewRow)
             {
                 //Check all cells in the current row are null or empty
                 if (dgvTask.Rows[TaskRowIndex].Cells.Cast<DataGridViewCell>()

@@ -263,7 +263,7 @@ namespace GarroLor
                     {
                         // Clears the converted-value cell so a value from an earlier run is not
                         // left showing next to this failure.
-                        dgvTask.Rows[TaskRowIndex].Cells["dgvColumnExplicitVerifyOtherConvertedValue"].Value = "";
+                        dgvTask.Invoke((MethodInvoker)(() => dgvTask.Rows[TaskRowIndex].Cells["dgvColumnExplicitVerifyOtherConvertedValue"].Value = ""));
                         AddStatusMsg(0, $"Row {TaskRowIndex + 1}: Error Explicit Response Data Length is 0.");
                         AddTaskProgress($"[{DateTime.Now:yyyy-MM-dd HH:mm:ss:fff}] HandleTask_Explicit()-ASCII, Error: Explicit Response Data Length is 0.");
                         return false;    // HandleExplicit failed
@@ -271,9 +271,10 @@ namespace GarroLor
 
                     byte[] responseASCIIData = new byte[explicitAsciiLength];
                     responseASCIIData = dataConverter.ExtractSegment(responseData, explicitAsciiStartByte, explicitAsciiLength);
-                    string explicitExpectedValue = dataConverter.ByteArr2Str(responseASCIIData, responseLen);
+                    string explicitExpectedValue = dataConverter.ByteArr2Str(responseASCIIData, (uint)responseASCIIData.Length);
 
-                    dgvTask.Rows[TaskRowIndex].Cells["dgvColumnExplicitVerifyOtherConvertedValue"].Value = explicitExpectedValue;
+                    // The task runs on its own thread; the cell is written on the UI thread.
+                    dgvTask.Invoke((MethodInvoker)(() => dgvTask.Rows[TaskRowIndex].Cells["dgvColumnExplicitVerifyOtherConvertedValue"].Value = explicitExpectedValue));
 
                     // The comparison is ordinal and case-sensitive: "abc" does not match "ABC",
                     // and trailing spaces count.
@@ -656,7 +657,7 @@ namespace GarroLor
             foreach (DataGridViewRow row in dgvTask.Rows)
             {
                 // Needs an exact, case-sensitive match of the whole cell text.
-                if (!row.IsNewRow && row.Cells["dgvColumnTask"].Value.ToString() == "99:Routine")
+                if (!row.IsNewRow && row.Cells["dgvColumnTask"].Value?.ToString() == "99:Routine")
                 {
                     return true;
                 }

@@ -679,7 +679,8 @@ namespace GarroLor
 
 
             //Verify Explicit ClassID
-            if(string.IsNullOrWhiteSpace(this.tbExplicitClass.Text) || !Regex.IsMatch(this.tbExplicitClass.Text, hexPattern))
+            // As for the service, the hex must also fit its type, here 16 bits: "0x10000" is refused.
+            if(string.IsNullOrWhiteSpace(this.tbExplicitClass.Text) || !Regex.IsMatch(this.tbExplicitClass.Text, hexPattern) || !UInt16.TryParse(this.tbExplicitClass.Text.Substring(2), System.Globalization.NumberStyles.HexNumber, null, out UInt16 classID))
             {
                 MessageBox.Show("Class data must be in a valid hexadecimal format, such as 0x10.", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.tbExplicitClass.Focus();
@@ -689,7 +690,7 @@ namespace GarroLor
                 this.ExplicitClassID = Convert.ToUInt16(this.tbExplicitClass.Text.Substring(2), 16);
 
             //Verify Explicit InstanceID
-            if(string.IsNullOrWhiteSpace(this.tbExplicitInstance.Text) || !Regex.IsMatch(this.tbExplicitInstance.Text, hexPattern))
+            if(string.IsNullOrWhiteSpace(this.tbExplicitInstance.Text) || !Regex.IsMatch(this.tbExplicitInstance.Text, hexPattern) || !UInt16.TryParse(this.tbExplicitInstance.Text.Substring(2), System.Globalization.NumberStyles.HexNumber, null, out UInt16 instanceID))
             {
                 MessageBox.Show("Instance data must be in a valid hexadecimal format, such as 0x10.", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.tbExplicitInstance.Focus();

@@ -119,6 +119,10 @@ namespace GarroLor.Tests
                 AddTask(ui, menu => Input(menu, 1, 4660, 4660));
                 AddTask(ui, menu => { Explicit(menu, 1, "SIM-LOOPBACK-8"); Text(menu, "tbExplicitService", "0x100"); });
                 Assert.Contains("Input Error: Please enter a valid MAC ID (0–255) and a hexadecimal Service ID in the format 0x10.", ui.Messages);
+                AddTask(ui, menu => { Explicit(menu, 1, "SIM-LOOPBACK-8"); Text(menu, "tbExplicitClass", "0x10000"); });
+                Assert.Contains("Input Error: Class data must be in a valid hexadecimal format, such as 0x10.", ui.Messages);
+                AddTask(ui, menu => { Explicit(menu, 1, "SIM-LOOPBACK-8"); Text(menu, "tbExplicitInstance", "0x10000"); });
+                Assert.Contains("Input Error: Instance data must be in a valid hexadecimal format, such as 0x10.", ui.Messages);
                 AddTask(ui, menu => { Explicit(menu, 1, "SIM-LOOPBACK-8"); Text(menu, "tbTaskDelay", "-1"); });
                 Assert.Contains("Error: Invalid Task Delay: -1" + Environment.NewLine + "Must be an integer ≥ 0", ui.Messages);
                 AddRoutine(ui, "1", "1");
@@ -153,12 +157,14 @@ namespace GarroLor.Tests
                 DeviceConfigTests.StartEchoingSlave(ui);
                 AddTask(ui, menu => Output(menu, 1, "0x3412"));
                 AddTask(ui, menu => Input(menu, 1, 4660, 4660));
-                AddTask(ui, menu => Explicit(menu, 1, "SIM-LOOPBACK-8"));
+                // The check reads the first 12 bytes of the 14-byte name.
+                AddTask(ui, menu => Explicit(menu, 1, "SIM-LOOPBACK"));
                 AddRoutine(ui, "2", "2");
                 Run(ui, "ToolStripMenuItem_StopWhenError");
                 Assert.Contains("Confirm: Disable KeepAliveMsg ?" + Environment.NewLine + "We recommend disabling keep-alive messages when you're using many explicit tasks.", ui.Messages);
                 Assert.Equal(new[] { "✔\uFE0F", "✔\uFE0F", "✔\uFE0F", "✔\uFE0F" }, Tasks(ui, "dgvColumnResult"));
                 Assert.Equal("4660", Tasks(ui, "dgvColumnInputIOInputDataConvertedValue")[1]);
+                Assert.Equal("SIM-LOOPBACK", Tasks(ui, "dgvColumnExplicitVerifyOtherConvertedValue")[2]);
                 // The routine went back to row 2 twice and then let the run end.
                 Assert.Equal("0", Tasks(ui, "dgvColumnCurrentRoutine")[3]);
                 string log = File.ReadAllText(ui.Get<string>("TempTaskFilePath"));
@@ -179,14 +185,26 @@ namespace GarroLor.Tests
                 AddTask(ui, menu => Input(menu, 1, 0, 100));
                 AddTask(ui, menu => Explicit(menu, 1, "SIM-LOOPBACK-9"));
                 AddTask(ui, menu => Input(menu, 1, 4660, 4660));
+                // An endless routine to a row that is not there fails, and the run goes on.
+                AddRoutine(ui, "-1", "9");
                 Run(ui, "ToolStripMenuItem_StopWhenError");
-                Assert.Equal(new[] { "✔\uFE0F", "❌", "", "" }, Tasks(ui, "dgvColumnResult"));
+                Assert.Equal(new[] { "✔\uFE0F", "❌", "", "", "" }, Tasks(ui, "dgvColumnResult"));
                 Assert.Equal("1", Status(ui, "toolStripStatusLabel_TaskErrorCount"));
 
                 Run(ui, "ToolStripMenuItem_ContinueWhenError");
-                Assert.Equal(new[] { "✔\uFE0F", "❌", "❌", "✔\uFE0F" }, Tasks(ui, "dgvColumnResult"));
-                Assert.Equal("2", Status(ui, "toolStripStatusLabel_TaskErrorCount"));
-                Assert.Equal(2, ui.Get<DataGridView>("dgvTaskStatusMsg").Rows.Count - 1);
+                Assert.Equal(new[] { "✔\uFE0F", "❌", "❌", "✔\uFE0F", "❌" }, Tasks(ui, "dgvColumnResult"));
+                Assert.Equal("3", Status(ui, "toolStripStatusLabel_TaskErrorCount"));
+                Assert.Equal(3, ui.Get<DataGridView>("dgvTaskStatusMsg").Rows.Count - 1);
+
+                // A last row without a task type, as an edited file may give, is passed over and ends the run.
+                string csv = Path.GetTempFileName() + ".csv";
+                ui.FileDialogAnswer(csv);
+                ui.Click("ToolStripMenuItem_TestDataExport");
+                File.WriteAllText(csv, File.ReadAllText(csv).Replace("99:Routine", ""));
+                ui.FileDialogAnswer(csv);
+                ui.Click("ToolStripMenuItem_TestDataImport");
+                Run(ui, "ToolStripMenuItem_ContinueWhenError");
+                Assert.Equal(new[] { "✔\uFE0F", "❌", "❌", "✔\uFE0F", "" }, Tasks(ui, "dgvColumnResult"));
             });
         }
 
