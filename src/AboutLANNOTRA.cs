@@ -69,7 +69,9 @@ namespace GarroLor
 
 
 
-            timer = new Timer();
+            // In the form's container, so the timer stops and goes when the form is disposed.
+            components = new Container();
+            timer = new Timer(components);
 
             timer.Interval = 2000; // 每個2000毫秒更換
 

@@ -24,6 +24,8 @@ namespace GarroLor
         ushort[] RemoteSlaveOutputLenList = new ushort[350];
         string[] RemoteSlaveDeviceName = new string[350];
         volatile UInt32[] IsSlaveActivate = new UInt32[350];
+        // The number of the latest input reader started for each slave.
+        int[] RemoteSlaveReaderNumber = new int[350];
 
         int[] SearchedSlaveEPR = new int[100];
         int[] EEPSlaveEPR = new int[100];
@@ -242,6 +244,8 @@ namespace GarroLor
                 }
                 catch (Exception ex)
                 {
+                    // The main window was disabled before the start; it is usable again.
+                    this.Enabled = true;
                     MessageBox.Show("Execute failed：" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -407,13 +411,13 @@ namespace GarroLor
             tbFirmwareVer.BackColor = Color.White;
 
             // This return stops the PISO-DNM100 check from also running for an I-7565-DNM.
-            if ((MasterType == DNMAPI.DNMAPI_I7565DNM) && (FirmwareVersion < 0x0140))
+            if ((MasterType == DNMAPI.DNMAPI_I7565DNM) && (FirmwareVersion < 0x0150))
             {
                 MessageBox.Show("Please update the firmware of the I-7565-DNM to the version v1.5 or newer.", 
                                 "Notice", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if ((MasterType == DNMAPI.DNMAPI_DNM100) && (FirmwareVersion < 0x0240))
+            if ((MasterType == DNMAPI.DNMAPI_DNM100) && (FirmwareVersion < 0x0250))
             {
                 MessageBox.Show("Please update the firmware of the PISO-DNM100U to the version v2.5 or newer.", 
                                 "Notice", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -949,7 +953,6 @@ namespace GarroLor
                                      ushort[] InputDataLenList, ushort[] OutputDataLenList, ushort[] EPRList)
         {
             int Master_Count = 1;
-            int Child_Count = 0;
 
             byte[] MasterIndex = new byte[TotalDevices];
             ushort[] SlaveIndex = new ushort[TotalDevices];
@@ -992,24 +995,22 @@ namespace GarroLor
                     tvDevicesInEEPROM.Nodes.Add(RootKey, RootName, "CAN-8124.ico"); // Root節點
                 }
 
-                // Each entry that is not Explicit is attached to the next root in turn. This
-                // assumes exactly one such entry per node, in the same order as the roots.
-                // Example: 3 Explicit, 3 Poll, 5 Explicit, 5 Strobe puts Poll under Device3 and
-                // Strobe under Device5.
+                // Each entry that is not Explicit is attached to the root of its own node ID, so
+                // a node with only an Explicit entry, or with two IO entries, keeps them apart.
+                // Example: 3 Explicit, 5 Explicit, 5 Strobe puts Strobe under Device5.
                 for (int i = 0; i < TotalDevices; i++)
                 {
                     string ConnType = dataConverter.ConvertIOType2String(ConnectionTypeList[i]);
                     if (ConnType == "Explicit")
                     {
-                        // Entries converted to "Explicit" get no child node and do not move
-                        // Child_Count forward.
+                        // Entries converted to "Explicit" get no child node.
                         continue;
                     }
 
                     string Str = String.Format("{0} (Input: {1} Output: {2})", ConnType, InputDataLenList[i], OutputDataLenList[i]);
                     string Pic = ConnType + ".ico";
 
-                    tvDevicesInEEPROM.Nodes[Child_Count++].Nodes.Add(null, Str, Pic, Pic);
+                    tvDevicesInEEPROM.Nodes["Device" + DesMACIDList[i].ToString()].Nodes.Add(null, Str, Pic, Pic);
                 }
             }
             catch (Exception Ex)

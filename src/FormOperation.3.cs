@@ -406,6 +406,9 @@ namespace GarroLor
             if (CheckMasterStatus("IsMasterActivate") == false)
                 return;
 
+            // As in Quit, the form stays disabled during the awaits below, so no other handler
+            // stops or starts threads meanwhile; both ends of this handler enable it again.
+            this.Enabled = false;
             if (dgvRawData.Rows.Count > 0)
             {
                 tsbStopRx_Click(this, EventArgs.Empty);
@@ -924,7 +927,9 @@ namespace GarroLor
         private void toolStripButtonAbout_Click(object sender, EventArgs e)
         {
             var AboutUs = new AboutLANNOTRA(dnmApi);
-            AboutUs.ShowDialog(this);
+            // Disposed once closed, which stops its picture timer.
+            using (AboutUs)
+                AboutUs.ShowDialog(this);
         }
 
         private void InitRemoteIOPanel()

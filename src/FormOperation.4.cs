@@ -245,9 +245,10 @@ namespace GarroLor
         private void AdjustScrollArea()
         {
             int marginalArea = 650;
-            // Minimum scroll height is the last row's Y plus 650. For example, one row with no
-            // scrolling gives 130 + 650 = 780.
-            int totalHeight = YValue + marginalArea;
+            // Minimum scroll height is the last row's Y plus 650. For example, one row gives 130 +
+            // 650 = 780. The paint drew YValue shifted by the scroll position, which is taken
+            // back out here so the height does not shrink as the panel scrolls.
+            int totalHeight = YValue - panelSlaveDevice.AutoScrollPosition.Y + marginalArea;
             panelSlaveDevice.AutoScrollMinSize = new Size(panelSlaveDevice.Width - 20, totalHeight);
         }
 
@@ -305,7 +306,7 @@ namespace GarroLor
             panelSlaveDevice.Controls.Add(pbMaster);
         }
 
-        private async void GetSlaveStatus()
+        private void GetSlaveStatus()
         {
             byte DesMACID = 0;
             byte DeviceNo = 0;
@@ -356,13 +357,14 @@ namespace GarroLor
                             StatusChange = true;
                         }
 
+                        // tbSlaveStatus is written on the UI thread.
                         if (SelectedSlaveID == DesMACID) {
                             if (dnmStatus != 0) {
                                 string msg = dnmApi.DNMAPI_GetErrorMSG(dnmStatus);
-                                tbSlaveStatus.Text = "Error GetSlaveStatus: " + msg;
+                                tbSlaveStatus.Invoke(new Action(delegate { tbSlaveStatus.Text = "Error GetSlaveStatus: " + msg; }));
                             }
                             else {
-                                tbSlaveStatus.Text = "OK";
+                                tbSlaveStatus.Invoke(new Action(delegate { tbSlaveStatus.Text = "OK"; }));
                             }
                         }
 
@@ -426,7 +428,9 @@ namespace GarroLor
 
                     StatusChange = false;
 
-                    await DelayAsync(500);
+                    // A sleep, not an await, keeps the loop on its own thread, so the stop's
+                    // IsAlive and Join wait for the loop itself.
+                    Thread.Sleep(500);
                 }
                 catch (Exception e) {
                     Console.WriteLine("GetSlaveStatus: " + e.Message);
@@ -498,6 +502,7 @@ namespace GarroLor
                 string DeviceName = RemoteSlaveDeviceName[System.Convert.ToInt32(SlaveDeviceID)];
                 if (DeviceName == "") {
                     GetDeviceName(Convert.ToByte(cbxModulesNo.Text.ToString()), Convert.ToByte(SlaveDeviceID));
+                    DeviceName = RemoteSlaveDeviceName[System.Convert.ToInt32(SlaveDeviceID)];
                 }
 
                 dgvRemoteSlaveInfo.Rows.Add(DeviceName, IOType, InputLen, OutputLen);
@@ -514,7 +519,8 @@ namespace GarroLor
             string ThreadName = "Rx" + SlaveDeviceID;
             List<Thread> ThreadsToRemove = new List<Thread>();
             // Wait up to 500 ms for an earlier reader of this slave. Its entry is dropped from
-            // RunningThreads whether or not it has ended.
+            // RunningThreads whether or not it has ended; it ends by itself once the new reader
+            // has started.
             foreach (Thread th in RunningThreads) {
                 if (th.Name == ThreadName) {
                     th.Join(500);
@@ -608,11 +614,12 @@ namespace GarroLor
             }
 
             byte ConType = RemoteSlaveIOConnTypeList[SlaveDeviceID];
+            int ReaderNumber = Interlocked.Increment(ref RemoteSlaveReaderNumber[SlaveDeviceID]);
 
             try {
                 // The reader stops on its own once the status thread records a nonzero status for
-                // this slave.
-                while (!StopThreadFlag && !StopGetSlaveStatusFlag && IsSlaveActivate[SlaveDeviceID] == 0) {
+                // this slave, or once a newer reader of this slave has started.
+                while (!StopThreadFlag && !StopGetSlaveStatusFlag && IsSlaveActivate[SlaveDeviceID] == 0 && ReaderNumber == Volatile.Read(ref RemoteSlaveReaderNumber[SlaveDeviceID])) {
                     Ret = dnmApi.DNMAPI_ReadInputData(DeviceNo, SlaveDeviceID, ConType, ref IOLen, IOData);
                     if (tbSlaveDeviceID.InvokeRequired == true) {
                         tbSlaveDeviceID.Invoke(new Action(delegate {

@@ -196,7 +196,8 @@ namespace GarroLor
 
             Str = Str.Replace("\r\n", "").Replace(" ", "");
 
-            string pattern = @"0[xX][0-9a-fA-F]+(,0[xX][0-9a-fA-F]+)*;";
+            // Anchored, so the whole text must have this form, not only its tail.
+            string pattern = @"^0[xX][0-9a-fA-F]+(,0[xX][0-9a-fA-F]+)*;$";
 
             // The trailing ";" is checked apart from the pattern, so a missing terminator gets its
             // own message.

@@ -152,6 +152,14 @@ namespace GarroLor.Tests
                 ui.Click("tsbImportToEeprom");
                 TestUi.Until(() => Eeprom(ui).Length == 4);
                 Assert.Equal(before, Eeprom(ui));
+
+                // A device with only its explicit connection has no IO child; the next keeps its own.
+                ui.Click("tsbClearAllConfig");
+                File.WriteAllText(file, "[1]\nExplicit=1\nInput=0\nOutput=0\n[2]\nCOS=1\nInput=4\nOutput=2\n");
+                ui.FileDialogAnswer(file);
+                ui.Click("tsbImportToEeprom");
+                TestUi.Until(() => Eeprom(ui).Length == 3);
+                Assert.Equal(new[] { "Device1(EPR=2500)", "Device2(EPR=2500)", "  COS (Input: 4 Output: 2)" }, Eeprom(ui));
             }, Type);
         }
 

@@ -34,6 +34,15 @@ namespace GarroLor.Tests
             TestUi.Run(ui =>
             {
                 SelectRunningSlave(ui);
+                // In a smaller window, scrolling the bus view down keeps its scroll range.
+                ui.Form.Height -= 400;
+                var panel = ui.Get<Panel>("panelSlaveDevice");
+                panel.Refresh();
+                int height = panel.AutoScrollMinSize.Height;
+                panel.AutoScrollPosition = new System.Drawing.Point(0, 200);
+                panel.Refresh();
+                Assert.Equal(200, -panel.AutoScrollPosition.Y);
+                Assert.Equal(height, panel.AutoScrollMinSize.Height);
                 var info = ui.Get<DataGridView>("dgvRemoteSlaveInfo").Rows[0];
                 Assert.Equal("Poll", info.Cells[1].Value.ToString());
                 // Hovering the info row tells the slave's name and IO.
@@ -84,10 +93,16 @@ namespace GarroLor.Tests
             TestUi.Run(ui =>
             {
                 SelectRunningSlave(ui);
-                ui.Click("pbStopDevice");
-                TestUi.Until(() => ui.Get<TextBox>("tbSlaveStatus").Text.Contains(ui.Form.dnmApi.DNMAPI_GetErrorMSG(1100)));
-                ui.Click("pbStartDevice");
-                TestUi.Until(() => ui.Get<TextBox>("tbSlaveStatus").Text == "OK");
+                // As on .NET under a debugger: a control touched off its own thread throws.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    ui.Click("pbStopDevice");
+                    TestUi.Until(() => ui.Get<TextBox>("tbSlaveStatus").Text.Contains(ui.Form.dnmApi.DNMAPI_GetErrorMSG(1100)));
+                    ui.Click("pbStartDevice");
+                    TestUi.Until(() => ui.Get<TextBox>("tbSlaveStatus").Text == "OK");
+                }
+                finally { Control.CheckForIllegalCrossThreadCalls = false; }
             });
         }
 
