@@ -471,11 +471,10 @@ namespace GarroLor
             }
         }
         /// <summary>
-        /// This is async void but is started as a Thread. The new thread only runs until the first
-        /// await. Later loop passes continue on thread-pool threads that have no UI context, so
-        /// every control update below has to go through Invoke.
+        /// Started as a Thread, and the loop stays on it, so quit, reset and module search can wait
+        /// for it to end. It has no UI context, so every control update below goes through Invoke.
         /// </summary>
-        private async void GetMasterStatus()
+        private void GetMasterStatus()
         {
             Console.WriteLine("GetMasterStatus thread start");
 
@@ -550,7 +549,7 @@ namespace GarroLor
 
                         if (ErrMsg.EndsWith("is searching the slave."))
                         {
-                            // This continue skips the await at the bottom of the loop. While the
+                            // This continue skips the sleep at the bottom of the loop. While the
                             // master reports that it is searching, the status is read again at
                             // once with no delay.
                             continue;
@@ -581,7 +580,7 @@ namespace GarroLor
                         }
                     }
 
-                    await DelayAsync(DelayTime); // 非阻塞方式
+                    Thread.Sleep(DelayTime);
 
                 }
                 catch (Exception Ex)
