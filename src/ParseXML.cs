@@ -71,9 +71,9 @@ namespace GarroLor
         /// </summary>
         public void ReadXML(){
             XmlDocument XMLDoc = new XmlDocument(); //建立XML文件物件
-            // The file is decoded as UTF-16 little-endian unless a byte order mark in it selects
+            // The file is decoded as UTF-8, the XML default, unless a byte order mark in it selects
             // another encoding.
-            using (StreamReader XMLFile = new StreamReader(XMLFilePath, Encoding.Unicode)){
+            using (StreamReader XMLFile = new StreamReader(XMLFilePath, Encoding.UTF8)){
                 XMLDoc.Load(XMLFile);
             }
 
@@ -94,7 +94,7 @@ namespace GarroLor
         /// </summary>
         private void GetXMLNameSpace(){
             XmlDocument XMLDoc = new XmlDocument(); //建立XML文件物件
-            using (StreamReader XMLFile = new StreamReader(XMLFilePath, Encoding.Unicode))
+            using (StreamReader XMLFile = new StreamReader(XMLFilePath, Encoding.UTF8))
             {
                 XMLDoc.Load(XMLFile);
             }

@@ -82,6 +82,12 @@ namespace GarroLor.Tests
 
                 Open(ui, GraphicXmlTests.Write(GraphicXmlTests.Device().Replace("XMLSchema1.0.xsd", "Other.xsd")));
                 Assert.Contains("ERROR: The root element of the XML document is not correctly named with a namespace.", ui.Messages);
+
+                // A file saved as UTF-8 without a byte order mark, as most editors do, opens too.
+                string plain = Path.GetTempFileName() + ".xml";
+                File.WriteAllText(plain, GraphicXmlTests.Device());
+                Open(ui, plain);
+                Assert.Equal(new[] { "4 Sine" }, Attributes(ui));
             }, 1, false);
         }
 

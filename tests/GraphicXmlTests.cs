@@ -30,11 +30,8 @@ namespace GarroLor.Tests
             {
                 string good = Write(Device());
                 string bad = Write(Device(ID: "64"));
-                // UTF-8 without a byte order mark, as most editors save it.
-                string plain = Path.GetTempFileName() + ".xml";
-                File.WriteAllText(plain, Device());
-                var accepted = (List<string>)ui.Call("VerifyXMLData", (object)new[] { good, bad, plain });
-                Assert.Equal(new[] { good, plain }, accepted);
+                var accepted = (List<string>)ui.Call("VerifyXMLData", (object)new[] { good, bad });
+                Assert.Equal(new[] { good }, accepted);
                 Assert.Single(ui.Messages);
                 Assert.StartsWith("Xml MaxInclusive ERROR", ui.Messages[0]);
             }, 1, false);
