@@ -687,7 +687,7 @@ namespace GarroLor
                 return false;
             }
             else
-                this.ExplicitClassID = Convert.ToUInt16(this.tbExplicitClass.Text.Substring(2), 16);
+                this.ExplicitClassID = classID;
 
             //Verify Explicit InstanceID
             if(string.IsNullOrWhiteSpace(this.tbExplicitInstance.Text) || !Regex.IsMatch(this.tbExplicitInstance.Text, hexPattern) || !UInt16.TryParse(this.tbExplicitInstance.Text.Substring(2), System.Globalization.NumberStyles.HexNumber, null, out UInt16 instanceID))
@@ -697,7 +697,7 @@ namespace GarroLor
                 return false;
             }
             else
-                this.ExplicitInstanceID = Convert.ToUInt16(this.tbExplicitInstance.Text.Substring(2), 16);
+                this.ExplicitInstanceID = instanceID;
 
 
             //Verify Explicit DataLength
