@@ -9,12 +9,8 @@ namespace GarroLor
     /// </summary>
     public class DNMAPI
     {
-        /// <summary>
-        /// The switches below match on the literals 1 and 2, not on these fields. These values must
-        /// stay 1 and 2 for dispatch to work.
-        /// </summary>
-        public static ushort DNMAPI_I7565DNM = 1; //I7565,I7565H,I7565-FD
-        public static ushort DNMAPI_DNM100 = 2; //PISO-DNM100(U)-D/T
+        public const ushort DNMAPI_I7565DNM = 1; //I7565,I7565H,I7565-FD
+        public const ushort DNMAPI_DNM100 = 2; //PISO-DNM100(U)-D/T
 
         /// <summary>
         /// False when the driver DLL failed to load or the type is unknown. In both cases the
@@ -72,8 +68,8 @@ namespace GarroLor
         {
             switch (DNMType)
             {
-                case 1: I7565Api.ShowDllMethod(); break;
-                case 2: DNM100Api.ShowDllMethod(); break;
+                case DNMAPI_I7565DNM: I7565Api.ShowDllMethod(); break;
+                case DNMAPI_DNM100: DNM100Api.ShowDllMethod(); break;
             }
             
         }
@@ -89,8 +85,8 @@ namespace GarroLor
                 string ErrorMSG = "";
                 switch (DNMType)
                 {
-                    case 1: ErrorMSG = I7565_DnmXs.GetErrorMessage(RetCode); break;
-                    case 2: ErrorMSG = DNM100_DnmXs.GetErrorMessage(RetCode); break;
+                    case DNMAPI_I7565DNM: ErrorMSG = I7565_DnmXs.GetErrorMessage(RetCode); break;
+                    case DNMAPI_DNM100: ErrorMSG = DNM100_DnmXs.GetErrorMessage(RetCode); break;
                 }
 
                 return ErrorMSG;
@@ -108,8 +104,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetTotalModule(ref TotalCount, ModulePortList); break;
-                    case 2: ReCode = DNM100Api.GetTotalBoard(ref TotalCount, ModulePortList); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetTotalModule(ref TotalCount, ModulePortList); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetTotalBoard(ref TotalCount, ModulePortList); break;
                 }
 
                 return ReCode;
@@ -123,8 +119,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.ActiveModule(MasterNo); break;
-                    case 2: ReCode = DNM100Api.ActiveBoard(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.ActiveModule(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.ActiveBoard(MasterNo); break;
                 }
 
                 return ReCode;
@@ -138,8 +134,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.CloseModule(MasterNo); break;
-                    case 2: ReCode = DNM100Api.CloseBoard(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.CloseModule(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.CloseBoard(MasterNo); break;
                 }
 
                 return ReCode;
@@ -153,22 +149,22 @@ namespace GarroLor
                 uint DllVersion = 0;
                 switch (DNMType)
                 {
-                    case 1: DllVersion = I7565Api.GetDLLVersion(); break;
-                    case 2: DllVersion = DNM100Api.GetDLLVersion(); break;
+                    case DNMAPI_I7565DNM: DllVersion = I7565Api.GetDLLVersion(); break;
+                    case DNMAPI_DNM100: DllVersion = DNM100Api.GetDLLVersion(); break;
                 }
                 return DllVersion;
             }
         }
 
-        public uint DNMAPI_GetFirmwareFersion(Byte MasterNo)
+        public uint DNMAPI_GetFirmwareVersion(Byte MasterNo)
         {
             lock (LockObject)
             {
                 uint FirmwareVersion = 0;
                 switch (DNMType)
                 {
-                    case 1: FirmwareVersion = I7565Api.GetFirmwareVersion(MasterNo); break;
-                    case 2: FirmwareVersion = DNM100Api.GetFirmwareVersion(MasterNo); break;
+                    case DNMAPI_I7565DNM: FirmwareVersion = I7565Api.GetFirmwareVersion(MasterNo); break;
+                    case DNMAPI_DNM100: FirmwareVersion = DNM100Api.GetFirmwareVersion(MasterNo); break;
                 }
                 return FirmwareVersion;
             }
@@ -181,8 +177,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.ResetFirmware(MasterNo); break;
-                    case 2: ReCode = DNM100Api.ResetFirmware(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.ResetFirmware(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.ResetFirmware(MasterNo); break;
                 }
                 return ReCode;
             }
@@ -195,22 +191,22 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetMasterMACID(MasterNo); break;
-                    case 2: ReCode = DNM100Api.GetMasterMACID(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetMasterMACID(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetMasterMACID(MasterNo); break;
                 }
                 return ReCode;
             }
         }
 
-        public uint DNMAPI_SetMasterMACID(Byte MasterNo, Byte MAsterMACID)
+        public uint DNMAPI_SetMasterMACID(Byte MasterNo, Byte MasterMACID)
         {
             lock (LockObject)
             {
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.SetMasterMACID(MasterNo, MAsterMACID); break;
-                    case 2: ReCode = DNM100Api.SetMasterMACID(MasterNo, MAsterMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.SetMasterMACID(MasterNo, MasterMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.SetMasterMACID(MasterNo, MasterMACID); break;
                 }
                 return ReCode;
             }
@@ -223,8 +219,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetBaudRate(MasterNo); break;
-                    case 2: ReCode = DNM100Api.GetBaudRate(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetBaudRate(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetBaudRate(MasterNo); break;
                 }
                 return ReCode;
             }
@@ -237,8 +233,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.SetBaudRate(MasterNo, BaudRate); break;
-                    case 2: ReCode = DNM100Api.SetBaudRate(MasterNo, BaudRate); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.SetBaudRate(MasterNo, BaudRate); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.SetBaudRate(MasterNo, BaudRate); break;
                 }
                 return ReCode;
             }
@@ -251,8 +247,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetMasterStatus(MasterNo); break;
-                    case 2: ReCode = DNM100Api.GetMasterStatus(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetMasterStatus(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetMasterStatus(MasterNo); break;
                 }
                 return ReCode;
             }
@@ -265,8 +261,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetSlaveStatus(MasterNo,DesMACID); break;
-                    case 2: ReCode = DNM100Api.GetSlaveStatus(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetSlaveStatus(MasterNo,DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetSlaveStatus(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }
@@ -279,8 +275,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.StartDevice(MasterNo, DesMACID); break;
-                    case 2: ReCode = DNM100Api.StartDevice(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.StartDevice(MasterNo, DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.StartDevice(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }
@@ -293,8 +289,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.StopDevice(MasterNo, DesMACID); break;
-                    case 2: ReCode = DNM100Api.StopDevice(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.StopDevice(MasterNo, DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.StopDevice(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }
@@ -307,8 +303,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.StartAllDevice(MasterNo); break;
-                    case 2: ReCode = DNM100Api.StartAllDevice(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.StartAllDevice(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.StartAllDevice(MasterNo); break;
                 }
                 return ReCode;
             }
@@ -321,8 +317,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.StopAllDevice(MasterNo); break;
-                    case 2: ReCode = DNM100Api.StopAllDevice(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.StopAllDevice(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.StopAllDevice(MasterNo); break;
                 }
                 return ReCode;
             }
@@ -335,8 +331,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.SearchAllDevices(MasterNo); break;
-                    case 2: ReCode = DNM100Api.SearchAllDevices(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.SearchAllDevices(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.SearchAllDevices(MasterNo); break;
                 }
                 return ReCode;
             }
@@ -349,8 +345,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.SearchSpecificDevice(MasterNo, ListCount, DesMACIDList); break;
-                    case 2: ReCode = DNM100Api.SearchSpecificDevice(MasterNo, ListCount, DesMACIDList); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.SearchSpecificDevice(MasterNo, ListCount, DesMACIDList); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.SearchSpecificDevice(MasterNo, ListCount, DesMACIDList); break;
                 }
                 return ReCode;
             }
@@ -363,8 +359,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.IsSearchOK(MasterNo); break;
-                    case 2: ReCode = DNM100Api.IsSearchOK(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.IsSearchOK(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.IsSearchOK(MasterNo); break;
                 }
                 return ReCode;
             }
@@ -381,8 +377,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetSearchedDevices(MasterNo, ref TotalDevices, DesMacID, Type, DeviceInputLen, DeviceOutputLen); break;
-                    case 2: ReCode = DNM100Api.GetSearchedDevices(MasterNo, ref TotalDevices, DesMacID, Type, DeviceInputLen, DeviceOutputLen); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetSearchedDevices(MasterNo, ref TotalDevices, DesMacID, Type, DeviceInputLen, DeviceOutputLen); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetSearchedDevices(MasterNo, ref TotalDevices, DesMacID, Type, DeviceInputLen, DeviceOutputLen); break;
                 }
                 return ReCode;
             }
@@ -395,8 +391,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetScanList(MasterNo, ref TotalDevices, DesMACIDList, ConnectionTypeList, InputDataLenList, OutputDataLenList, EPR_List); break;
-                    case 2: ReCode = DNM100Api.GetScanList(MasterNo, ref TotalDevices, DesMACIDList, ConnectionTypeList, InputDataLenList, OutputDataLenList, EPR_List); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetScanList(MasterNo, ref TotalDevices, DesMACIDList, ConnectionTypeList, InputDataLenList, OutputDataLenList, EPR_List); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetScanList(MasterNo, ref TotalDevices, DesMACIDList, ConnectionTypeList, InputDataLenList, OutputDataLenList, EPR_List); break;
                 }
                 return ReCode;
             }
@@ -409,8 +405,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.AddDevice(MasterNo, DesMACID, Explicit_EPR); break;
-                    case 2: ReCode = DNM100Api.AddDevice(MasterNo, DesMACID, Explicit_EPR); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.AddDevice(MasterNo, DesMACID, Explicit_EPR); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.AddDevice(MasterNo, DesMACID, Explicit_EPR); break;
                 }
                 return ReCode;
             }
@@ -423,8 +419,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.AddIOConnection(MasterNo, DesMACID, ConType, DeviceInputLen, DeviceOutputLen, EPR); break;
-                    case 2: ReCode = DNM100Api.AddIOConnection(MasterNo, DesMACID, ConType, DeviceInputLen, DeviceOutputLen, EPR); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.AddIOConnection(MasterNo, DesMACID, ConType, DeviceInputLen, DeviceOutputLen, EPR); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.AddIOConnection(MasterNo, DesMACID, ConType, DeviceInputLen, DeviceOutputLen, EPR); break;
                 }
                 return ReCode;
             }
@@ -462,8 +458,7 @@ namespace GarroLor
                 for (int i = 0; i < 3; i++)
                 {
                     bool needTimesUp = true;
-                    uint ReCode = 0;
-                    ReCode = DNMAPI_GetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID);
+                    uint ReCode = DNMAPI_GetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID);
                     if (ReCode == 10015)
                     {
                         continue;
@@ -541,8 +536,7 @@ namespace GarroLor
                 for (int i = 0; i < 3; i++)
                 {
                     bool needTimesUp = true;
-                    uint ReCode = 0;
-                    ReCode = DNMAPI_SetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID, DataLen, Data);
+                    uint ReCode = DNMAPI_SetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID, DataLen, Data);
                     if (ReCode == 10015)
                     {
                         continue;
@@ -599,8 +593,7 @@ namespace GarroLor
                 for (int i = 0; i < 3; i++)
                 {
                     bool needTimesUp = true;
-                    uint ReCode = 0;
-                    ReCode = DNMAPI_SendExplicitMSG_W(MasterNo, DesMACID, ServiceID, ClassID, InstanceID, DataLen, Data);
+                    uint ReCode = DNMAPI_SendExplicitMSG_W(MasterNo, DesMACID, ServiceID, ClassID, InstanceID, DataLen, Data);
                     if (ReCode == 10015)
                     {
                         continue;
@@ -663,8 +656,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID); break;
-                    case 2: ReCode = DNM100Api.GetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID); break;
                 }
                 return ReCode;
             }
@@ -677,8 +670,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.IsGetAttributeOK(MasterNo, DesMACID); break;
-                    case 2: ReCode = DNM100Api.IsGetAttributeOK(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.IsGetAttributeOK(MasterNo, DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.IsGetAttributeOK(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }
@@ -691,8 +684,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetAttributeValue(MasterNo, DesMACID, ref DataLen, Data); break;
-                    case 2: ReCode = DNM100Api.GetAttributeValue(MasterNo, DesMACID, ref DataLen, Data); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetAttributeValue(MasterNo, DesMACID, ref DataLen, Data); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetAttributeValue(MasterNo, DesMACID, ref DataLen, Data); break;
                 }
                 return ReCode;
             }
@@ -705,8 +698,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.SetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID, DataLen, Data); break;
-                    case 2: ReCode = DNM100Api.SetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID, DataLen, Data); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.SetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID, DataLen, Data); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.SetAttributeW(MasterNo, DesMACID, ClassID, InstanceID, AttributeID, DataLen, Data); break;
                 }
                 return ReCode;
             }
@@ -719,8 +712,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.IsSetAttributeOK(MasterNo, DesMACID); break;
-                    case 2: ReCode = DNM100Api.IsSetAttributeOK(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.IsSetAttributeOK(MasterNo, DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.IsSetAttributeOK(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }
@@ -733,8 +726,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.RemoveDevice(MasterNo, DesMACID); break;
-                    case 2: ReCode = DNM100Api.RemoveDevice(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.RemoveDevice(MasterNo, DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.RemoveDevice(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }
@@ -747,8 +740,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.ClearAllConfig(MasterNo); break;
-                    case 2: ReCode = DNM100Api.ClearAllConfig(MasterNo); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.ClearAllConfig(MasterNo); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.ClearAllConfig(MasterNo); break;
                 }
                 return ReCode;
             }
@@ -761,8 +754,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.ReadInputData(MasterNo, DesMACID, ConType, ref IOLen, IOData); break;
-                    case 2: ReCode = DNM100Api.ReadInputData(MasterNo, DesMACID, ConType, ref IOLen, IOData); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.ReadInputData(MasterNo, DesMACID, ConType, ref IOLen, IOData); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.ReadInputData(MasterNo, DesMACID, ConType, ref IOLen, IOData); break;
                 }
                 return ReCode;
             }
@@ -775,8 +768,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.WriteOutputData(MasterNo, DesMACID, ConType, IOLen, IOData); break;
-                    case 2: ReCode = DNM100Api.WriteOutputData(MasterNo, DesMACID, ConType, IOLen, IOData); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.WriteOutputData(MasterNo, DesMACID, ConType, IOLen, IOData); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.WriteOutputData(MasterNo, DesMACID, ConType, IOLen, IOData); break;
                 }
                 return ReCode;
             }
@@ -789,8 +782,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.SendExplicitMSG_W(MasterNo, DesMACID, ServiceID, ClassID, InstanceID, DataLen, Data); break;
-                    case 2: ReCode = DNM100Api.SendExplicitMSG_W(MasterNo, DesMACID, ServiceID, ClassID, InstanceID, DataLen, Data); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.SendExplicitMSG_W(MasterNo, DesMACID, ServiceID, ClassID, InstanceID, DataLen, Data); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.SendExplicitMSG_W(MasterNo, DesMACID, ServiceID, ClassID, InstanceID, DataLen, Data); break;
                 }
                 return ReCode;
             }
@@ -803,8 +796,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.IsExplicitMSGRespOK(MasterNo, DesMACID); break;
-                    case 2: ReCode = DNM100Api.IsExplicitMSGRespOK(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.IsExplicitMSGRespOK(MasterNo, DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.IsExplicitMSGRespOK(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }
@@ -817,8 +810,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.GetExplicitMSGRespValue(MasterNo, DesMACID, ref DataLen, Data); break;
-                    case 2: ReCode = DNM100Api.GetExplicitMSGRespValue(MasterNo, DesMACID, ref DataLen, Data); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.GetExplicitMSGRespValue(MasterNo, DesMACID, ref DataLen, Data); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.GetExplicitMSGRespValue(MasterNo, DesMACID, ref DataLen, Data); break;
                 }
                 return ReCode;
             }
@@ -831,8 +824,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.ReadbackOutputData(MasterNo, DesMACID, ConType, ref IOLen, IOData); break;
-                    case 2: ReCode = DNM100Api.ReadbackOutputData(MasterNo, DesMACID, ConType, ref IOLen, IOData); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.ReadbackOutputData(MasterNo, DesMACID, ConType, ref IOLen, IOData); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.ReadbackOutputData(MasterNo, DesMACID, ConType, ref IOLen, IOData); break;
                 }
                 return ReCode;
             }
@@ -845,8 +838,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.DisableKeepAliveMsg(MasterNo, DesMACID); break;
-                    case 2: ReCode = DNM100Api.DisableKeepAliveMsg(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.DisableKeepAliveMsg(MasterNo, DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.DisableKeepAliveMsg(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }
@@ -859,8 +852,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.PauseIOConnection(MasterNo, DesMACID); break;
-                    case 2: ReCode = DNM100Api.PauseIOConnection(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.PauseIOConnection(MasterNo, DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.PauseIOConnection(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }
@@ -873,8 +866,8 @@ namespace GarroLor
                 uint ReCode = 0;
                 switch (DNMType)
                 {
-                    case 1: ReCode = I7565Api.ResumeIOConnection(MasterNo, DesMACID); break;
-                    case 2: ReCode = DNM100Api.ResumeIOConnection(MasterNo, DesMACID); break;
+                    case DNMAPI_I7565DNM: ReCode = I7565Api.ResumeIOConnection(MasterNo, DesMACID); break;
+                    case DNMAPI_DNM100: ReCode = DNM100Api.ResumeIOConnection(MasterNo, DesMACID); break;
                 }
                 return ReCode;
             }

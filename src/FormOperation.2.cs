@@ -404,7 +404,7 @@ namespace GarroLor
             byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text.ToString());
             UInt32 FirmwareVersion = 0;
 
-            FirmwareVersion = dnmApi.DNMAPI_GetFirmwareFersion(MASTER_NO);
+            FirmwareVersion = dnmApi.DNMAPI_GetFirmwareVersion(MASTER_NO);
             // The high byte and the low byte are each printed in hex. Example: 0x0150 shows as "
             // 1.50" and 0x0245 as " 2.45".
             tbFirmwareVer.Text = String.Format(" {0:X}.{1:X}", (FirmwareVersion >> 8), (FirmwareVersion & 0xff));
