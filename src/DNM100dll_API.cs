@@ -75,7 +75,6 @@ namespace GarroLor
                 System.Reflection.Assembly ass = System.Reflection.Assembly.LoadFrom(dllPath);//FullPath
                 foreach (Type t in ass.GetTypes())
                 {
-                    string s = t.FullName;
                     // GetMethods returns all public methods, including those inherited from
                     // Object, so names such as ToString and GetHashCode appear in the output, once
                     // per type, and overloads appear once each.

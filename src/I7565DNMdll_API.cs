@@ -89,11 +89,9 @@ namespace GarroLor
         {
             try
             {
-                string fullDLLPath = dllPath;
-
                 // Loading the same path again with LoadFrom gives back the assembly already loaded
                 // in this context, so this adds no second copy.
-                Assembly dllReference = System.Reflection.Assembly.LoadFrom(fullDLLPath);
+                Assembly dllReference = System.Reflection.Assembly.LoadFrom(dllPath);
                 // GetTypes throws ReflectionTypeLoadException when any type cannot be loaded. The
                 // catch below then shows it and prints nothing.
                 foreach (Type dllType in dllReference.GetTypes())
