@@ -977,10 +977,10 @@ namespace GarroLor
             this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Right;
             this.tableLayoutPanel5.Location = new System.Drawing.Point(690, 3);
             this.tableLayoutPanel5.Name = "tableLayoutPanel5";
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeIOMonitorComponents();
+            InitializeGraphicComponents();
+            InitializeBatchAccessComponents();
+            InitializeTaskHelperComponents();
         }
 
         #endregion  

@@ -10,7 +10,7 @@ namespace GarroLor
         /// <summary>
         /// Sets up task controls and form, then resumes layout; resume calls must stay last.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeTaskHelperComponents()
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(FormOperation));
             var defaultCellStyle = new DataGridViewCellStyle();

@@ -12,7 +12,7 @@ namespace GarroLor
         /// Lays out group message and task helper controls; hidden dgvTask columns hold step
         /// settings.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeBatchAccessComponents()
         {
             this.dgvGroupEpcClass.DefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.dgvGroupEpcClass.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;

@@ -13,7 +13,7 @@ namespace GarroLor
         
         //Required method for Designer support - do not modify 
         //the contents of this method with the code editor.
-        private void InitializeComponentPart2()
+        private void InitializeIOMonitorComponents()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormOperation));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -2,9 +2,7 @@ namespace GarroLor
 {
     public partial class FormOperation : System.Windows.Forms.Form
     {
-        #region 程式碼自動封裝Part3
-
-        private void InitializeComponentPart3()
+        private void InitializeGraphicComponents()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -1083,7 +1081,5 @@ namespace GarroLor
             this.dgvGroupEpcService.ReadOnly = true;
             this.dgvGroupEpcService.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
         }
-
-        #endregion
     }
 }
