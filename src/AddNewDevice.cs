@@ -20,7 +20,7 @@ namespace GarroLor
 
         #region Variables Dcalare
 
-        public event EventHandler<FormOperation.addNewDeviceEventArgs> AddDeviceValue; // 宣告事件
+        public event EventHandler<FormOperation.AddNewDeviceEventArgs> AddDeviceValue; // 宣告事件
 
         /// <summary>
         /// Selects the input and output length ranges offered by InitUI.
@@ -178,7 +178,7 @@ namespace GarroLor
             // The combo texts are passed unparsed. The trimmed EPR text may be empty because all
             // digits can be deleted. With no subscriber, nothing is added, but the dialog still
             // closes.
-            AddDeviceValue?.Invoke(this, new FormOperation.addNewDeviceEventArgs(cbxNewDeviceMACID.Text,
+            AddDeviceValue?.Invoke(this, new FormOperation.AddNewDeviceEventArgs(cbxNewDeviceMACID.Text,
 
                                cbxNewDeviceIOType.Text,
 

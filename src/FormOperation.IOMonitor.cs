@@ -695,7 +695,7 @@ namespace GarroLor
                         tempArr[j] = (byte)0;
                     }
 
-                    WriteOutoutData(SlaveDeviceID, AoDataLen, tempArr);
+                    WriteOutputData(SlaveDeviceID, AoDataLen, tempArr);
                 }
             }
         }
@@ -732,7 +732,7 @@ namespace GarroLor
             PauseIOList.Clear();
         }
 
-        private bool WriteOutoutData(byte DesMACID, UInt16 IOLen, byte[] IOData)
+        private bool WriteOutputData(byte DesMACID, UInt16 IOLen, byte[] IOData)
         {
             byte DeviceNo;
             byte ConnectionType = 1; //poll

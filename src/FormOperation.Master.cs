@@ -260,31 +260,31 @@ namespace GarroLor
         /// </summary>
         private bool GetTotalModules()
         {
-            byte TotalDoD_Moduls = 0;
-            byte[] DoDMoudulNo = new byte[15];
+            byte TotalModules = 0;
+            byte[] ModuleNoList = new byte[15];
             UInt32 IsAnyErr = 0;
 
             cbxModulesNo.Items.Clear();
 
-            IsAnyErr = dnmApi.GetTotalMaster(ref TotalDoD_Moduls, DoDMoudulNo);
+            IsAnyErr = dnmApi.GetTotalMaster(ref TotalModules, ModuleNoList);
             if (IsAnyErr != 0)
             {
                 MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(IsAnyErr), "Error GetTotalMaster: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
-            if (TotalDoD_Moduls == 0)
+            if (TotalModules == 0)
             {
                 return false;
             }
 
-            tbTotalModules.Text = TotalDoD_Moduls.ToString();
+            tbTotalModules.Text = TotalModules.ToString();
 
-            for (int i = 0; i < TotalDoD_Moduls; i++)
+            for (int i = 0; i < TotalModules; i++)
             {
                 // The items are master numbers reported by the API, not list positions. Later code
                 // converts the selected text back to a byte.
-                cbxModulesNo.Items.Add(DoDMoudulNo[i].ToString());
+                cbxModulesNo.Items.Add(ModuleNoList[i].ToString());
             }
             
             cbxModulesNo.SelectedIndex = 0;

@@ -89,15 +89,15 @@ namespace GarroLor
         private bool AddDevice(byte DesMacID, ushort Explicit_EPR)
         {
             byte MasterNo;
-            UInt32 RetStatue = 0;
+            UInt32 RetStatus = 0;
 
             MasterNo = Convert.ToByte(cbxModulesNo.Text);
-            RetStatue = dnmApi.DNMAPI_AddDevice(MasterNo, DesMacID, Explicit_EPR);
+            RetStatus = dnmApi.DNMAPI_AddDevice(MasterNo, DesMacID, Explicit_EPR);
             // Any nonzero status is an error. Its text comes from DNMAPI_GetErrorMSG, and the
             // caller gets false.
-            if (RetStatue != 0)
+            if (RetStatus != 0)
             {
-                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatue), "Error AddDevice: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatus), "Error AddDevice: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             Console.WriteLine("Add Device Success");
@@ -107,13 +107,13 @@ namespace GarroLor
         private bool AddIOConnection(byte DesMACID, byte ConType, ushort DeviceInputLen, ushort DeviceOutputLen, ushort EPR)
         {
             byte MasterNo;
-            UInt32 RetStatue = 0;
+            UInt32 RetStatus = 0;
 
             MasterNo = Convert.ToByte(cbxModulesNo.Text);
-            RetStatue = dnmApi.DNMAPI_AddIOConnection(MasterNo, DesMACID, ConType, DeviceInputLen, DeviceOutputLen, EPR);
-            if (RetStatue != 0)
+            RetStatus = dnmApi.DNMAPI_AddIOConnection(MasterNo, DesMACID, ConType, DeviceInputLen, DeviceOutputLen, EPR);
+            if (RetStatus != 0)
             {
-                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatue), "Error AddIOConnection: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatus), "Error AddIOConnection: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             Console.WriteLine("Add Device Success");
@@ -213,17 +213,17 @@ namespace GarroLor
         private bool RemoveDevice(byte DesMACID)
         {
             byte MasterNo;
-            UInt32 RetStatue = 0;
+            UInt32 RetStatus = 0;
 
             // Removal needs an active master. The check is done before any call to the card.
             if (CheckMasterStatus("IsMasterActivate") == false)
                 return false;
 
             MasterNo = Convert.ToByte(cbxModulesNo.Text);
-            RetStatue = dnmApi.DNMAPI_RemoveDevice(MasterNo, DesMACID);
-            if (RetStatue != 0)
+            RetStatus = dnmApi.DNMAPI_RemoveDevice(MasterNo, DesMACID);
+            if (RetStatus != 0)
             {
-                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatue), "Error RemoveDevice: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatus), "Error RemoveDevice: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             return true;
@@ -320,7 +320,7 @@ namespace GarroLor
         private void tsbClearAllConfig_Click(object sender, EventArgs e)
         {
             byte MasterNo;
-            UInt32 RetStatue = 0;
+            UInt32 RetStatus = 0;
 
             if (CheckMasterStatus("IsMasterActivate") == false)
                 return;
@@ -329,10 +329,10 @@ namespace GarroLor
             if (MessageBox.Show("The option wwill clear all the slave devices information stored in the EEPROM\nContinue?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
             MasterNo = Convert.ToByte(cbxModulesNo.Text);
-            RetStatue = dnmApi.DNMAPI_ClearAllConfig(MasterNo);
-            if (RetStatue != 0)
+            RetStatus = dnmApi.DNMAPI_ClearAllConfig(MasterNo);
+            if (RetStatus != 0)
             {
-                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatue), "Error ClearAllConfig: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatus), "Error ClearAllConfig: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             GetScanList();
@@ -401,7 +401,7 @@ namespace GarroLor
         private async void tsbResetFirmware_Click(object sender, EventArgs e)
         {
             byte MasterNo;
-            UInt32 RetStatue = 0;
+            UInt32 RetStatus = 0;
 
             if (CheckMasterStatus("IsMasterActivate") == false)
                 return;
@@ -460,10 +460,10 @@ namespace GarroLor
             PauseIOList.Clear();
             // All polling threads are stopped and the status is shown red before the reset, so no
             // thread talks to the master while it restarts.
-            RetStatue = dnmApi.DNMAPI_ResetFirmware(MasterNo);
-            if (RetStatue != 0)
+            RetStatus = dnmApi.DNMAPI_ResetFirmware(MasterNo);
+            if (RetStatus != 0)
             {
-                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatue), "Error ResetFirmware: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatus), "Error ResetFirmware: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 lbResetFirmwareMSG.Visible = false;
                 this.Enabled = true;
                 return;
@@ -500,14 +500,14 @@ namespace GarroLor
         {
             byte MasterNo;
             byte MasterID;
-            UInt32 RetStatue = 0;
+            UInt32 RetStatus = 0;
 
             MasterNo = Convert.ToByte(cbxModulesNo.Text.ToString());
             MasterID = Convert.ToByte(tbMasterID.Text.ToString());
-            RetStatue = dnmApi.DNMAPI_SetMasterMACID(MasterNo, MasterID);
-            if (RetStatue != 0)
+            RetStatus = dnmApi.DNMAPI_SetMasterMACID(MasterNo, MasterID);
+            if (RetStatus != 0)
             {
-                string Msg = dnmApi.DNMAPI_GetErrorMSG(RetStatue);
+                string Msg = dnmApi.DNMAPI_GetErrorMSG(RetStatus);
                 // On failure the text box shows the error message instead of the ID, so the
                 // displayed ID is not valid until it is read again.
                 tbMasterID.Text = Msg;
@@ -521,7 +521,7 @@ namespace GarroLor
         {
             byte MasterNo;
             byte BaudRate;
-            UInt32 RetStatue = 0;
+            UInt32 RetStatus = 0;
 
             MasterNo = Convert.ToByte(cbxModulesNo.Text.ToString());
             string StrBaudRate = tbBaudRate.Text.ToString();
@@ -541,10 +541,10 @@ namespace GarroLor
             {
                 BaudRate = 2;
             }
-            RetStatue = dnmApi.DNMAPI_SetBaudRate(MasterNo, BaudRate);
-            if (RetStatue != 0)
+            RetStatus = dnmApi.DNMAPI_SetBaudRate(MasterNo, BaudRate);
+            if (RetStatus != 0)
             {
-                string Msg = dnmApi.DNMAPI_GetErrorMSG(RetStatue);
+                string Msg = dnmApi.DNMAPI_GetErrorMSG(RetStatus);
                 tbBaudRate.Text = Msg;
                 MessageBox.Show(Msg, "Error SetBaudRate: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -640,7 +640,7 @@ namespace GarroLor
             AddNewDeviceForm.AddDeviceValue += addNewDevice_ValueSelected;
             AddNewDeviceForm.ShowDialog(this);
         }
-        private void addNewDevice_ValueSelected(object sender, addNewDeviceEventArgs e)
+        private void addNewDevice_ValueSelected(object sender, AddNewDeviceEventArgs e)
         {
             byte IOType;
 
@@ -750,20 +750,20 @@ namespace GarroLor
             // leading entries are valid.
             byte[] DesMACIDList = new byte[350];
             byte[] ConnectionTypeList = new byte[350];
-            ushort[] InputDateLenList = new ushort[350];
+            ushort[] InputDataLenList = new ushort[350];
             ushort[] OutputDataLenList = new ushort[350];
             ushort[] EPRValueList = new ushort[350];
-            UInt32 RetStatue = 0;
+            UInt32 RetStatus = 0;
 
             if (CheckMasterStatus("IsMasterActivate") == false)
                 return;
 
             MasterNo = Convert.ToByte(cbxModulesNo.Text);
 
-            RetStatue = dnmApi.DNMAPI_GetScanList(MasterNo, ref TotalDevice, DesMACIDList, ConnectionTypeList, InputDateLenList, OutputDataLenList, EPRValueList);
-            if (RetStatue != 0)
+            RetStatus = dnmApi.DNMAPI_GetScanList(MasterNo, ref TotalDevice, DesMACIDList, ConnectionTypeList, InputDataLenList, OutputDataLenList, EPRValueList);
+            if (RetStatus != 0)
             {
-                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatue), "Error GetScanList: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(dnmApi.DNMAPI_GetErrorMSG(RetStatus), "Error GetScanList: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
             // An empty list exits before the save dialog, so no empty file is written.
@@ -773,7 +773,7 @@ namespace GarroLor
                 return;
             }
             Console.WriteLine("TotalDevice: " + TotalDevice.ToString());
-            var EEPRomText = RestructEEPROMSaveText(TotalDevice, DesMACIDList, ConnectionTypeList, InputDateLenList, OutputDataLenList);
+            var EEPRomText = RestructEEPROMSaveText(TotalDevice, DesMACIDList, ConnectionTypeList, InputDataLenList, OutputDataLenList);
 
             SaveFileDialog selectFile = new SaveFileDialog();
             selectFile.Title = "Save";
@@ -788,7 +788,7 @@ namespace GarroLor
             }
         }
 
-        private string RestructEEPROMSaveText(ushort TotalDevice, byte[] DesMACIDList, byte[] ConnectionTypeList, ushort[] InputDateLenList, ushort[] OutputDataLenList)
+        private string RestructEEPROMSaveText(ushort TotalDevice, byte[] DesMACIDList, byte[] ConnectionTypeList, ushort[] InputDataLenList, ushort[] OutputDataLenList)
         {
             string Dest = "";
             string IOType;
@@ -807,7 +807,7 @@ namespace GarroLor
                     if (IOType == "Bit-Strobe")
                         IOType = "Strobe";
                     Dest += string.Format("{0}={1}\n", IOType, 1);
-                    Dest += string.Format("Input={0}\n", InputDateLenList[i].ToString());
+                    Dest += string.Format("Input={0}\n", InputDataLenList[i].ToString());
                     Dest += string.Format("Output={0}\n", OutputDataLenList[i].ToString());
                 }
             }
@@ -819,7 +819,7 @@ namespace GarroLor
         {
             byte[] DesMACIDList = new byte[350];
             byte[] ConnectionTypeList = new byte[350];
-            ushort[] InputDateLenList = new ushort[350];
+            ushort[] InputDataLenList = new ushort[350];
             ushort[] OutputDataLenList = new ushort[350];
             // Every imported device gets EPR 2500 for both the explicit and the IO connection,
             // because the file carries no EPR.
@@ -897,7 +897,7 @@ namespace GarroLor
             Count = 0;
             foreach (Match m in Regex.Matches(InputText, InputLenPattern))
             {
-                InputDateLenList[Count++] = Convert.ToUInt16(m.Groups[1].Value);
+                InputDataLenList[Count++] = Convert.ToUInt16(m.Groups[1].Value);
                 Console.WriteLine("Input Len: " + m.Groups[1].Value);
             }
             Count = 0;
@@ -916,7 +916,7 @@ namespace GarroLor
                 {
                     if (AddDevice(DesMACIDList[i], EPR) == true)
                     {
-                        AddIOConnection(DesMACIDList[i], ConnectionTypeList[i], InputDateLenList[i], OutputDataLenList[i], EPR);
+                        AddIOConnection(DesMACIDList[i], ConnectionTypeList[i], InputDataLenList[i], OutputDataLenList[i], EPR);
                         MessageBox.Show(string.Format("Add device{0} success", DesMACIDList[i].ToString()), "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }

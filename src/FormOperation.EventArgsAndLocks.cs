@@ -1,11 +1,6 @@
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Text;
-using System.IO.Ports;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace GarroLor
 {
@@ -21,14 +16,14 @@ namespace GarroLor
             }
         }
 
-        public class addNewDeviceEventArgs : EventArgs
+        public class AddNewDeviceEventArgs : EventArgs
         {
             public string MACID { get; }
             public string IOType { get; }
             public string InputLength { get; }
             public string OutputLength { get; }
             public string EPRValue { get; }
-            public addNewDeviceEventArgs(string macID, string ioType, string inputLength, string outputLength,string eprValue)
+            public AddNewDeviceEventArgs(string macID, string ioType, string inputLength, string outputLength,string eprValue)
             {
                 MACID = macID;IOType = ioType;InputLength = inputLength; OutputLength = outputLength;EPRValue = eprValue;  
             }
@@ -58,7 +53,7 @@ namespace GarroLor
                 {
                     // Every row whose ID matches is marked, duplicates included; rows with an
                     // empty ID cell are skipped.
-                    if ((row.Cells["dgvAttributeID"].Value != null) && (row.Cells["dgvAttributeID"].Value.ToString() == Convert.ToString(SlaveDeviceID)) && row.DefaultCellStyle.BackColor == Color.Red)
+                    if ((row.Cells["dgvAttributeID"].Value != null) && (row.Cells["dgvAttributeID"].Value.ToString() == SlaveDeviceID) && row.DefaultCellStyle.BackColor == Color.Red)
                     {
                         row.Cells["dgvAttributeStatus"].Value = "OK";
                         row.DefaultCellStyle.BackColor = Color.White;
