@@ -1,13 +1,11 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 using GarroLor.Properties;
 using System.Text.RegularExpressions;
-using System.Drawing.Text;
 
 namespace GarroLor
 {

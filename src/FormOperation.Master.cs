@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using System.Threading;
-using System.Xml.Serialization;
 using System.Reflection;
-using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 
 namespace GarroLor

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using System.IO;
 using System.Collections.Generic;
 using System.Linq;
-using System.Timers;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 
 
