@@ -1,7 +1,4 @@
-using System;
-using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace GarroLor
 {
