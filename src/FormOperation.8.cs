@@ -756,7 +756,7 @@ namespace GarroLor
                 return;
 
             int targetRowIndex = -1;
-            // Mode 0 adds a new routine row, and mode 1 edits the row at EdittingRowIndex.
+            // Mode 0 adds a new routine row, and mode 1 edits the row at EditingRowIndex.
             var mode = _TaskRoutine.Mode;
             try
             {
@@ -783,8 +783,8 @@ namespace GarroLor
                 else if (mode == 1)
                 {
                     // 修改模式：以 EditingIndex 找到要修改的原列
-                    DataGridViewRow editingRow = dgvTask.Rows[_TaskRoutine.EdittingRowIndex];
-                    targetRowIndex = _TaskRoutine.EdittingRowIndex;
+                    DataGridViewRow editingRow = dgvTask.Rows[_TaskRoutine.EditingRowIndex];
+                    targetRowIndex = _TaskRoutine.EditingRowIndex;
 
                     editingRow.Cells["dgvColumnDescription"].Value = _TaskRoutine.RoutineDescription;
                     editingRow.Cells["dgvColumnRoutine"].Value = _TaskRoutine.LoopCount.ToString();

@@ -81,8 +81,8 @@ namespace GarroLor
             this.cbxIOInputConnectionType = new System.Windows.Forms.ComboBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.label18 = new System.Windows.Forms.Label();
-            this.cbxIOInputVerityMethod = new System.Windows.Forms.ComboBox();
-            this.tabControl_IOInputVerityMethod = new System.Windows.Forms.TabControl();
+            this.cbxIOInputVerifyMethod = new System.Windows.Forms.ComboBox();
+            this.tabControl_IOInputVerifyMethod = new System.Windows.Forms.TabControl();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.label29 = new System.Windows.Forms.Label();
             this.label60 = new System.Windows.Forms.Label();
@@ -166,7 +166,7 @@ namespace GarroLor
             this.groupBox5.SuspendLayout();
             this.groupBox4.SuspendLayout();
             this.groupBox3.SuspendLayout();
-            this.tabControl_IOInputVerityMethod.SuspendLayout();
+            this.tabControl_IOInputVerifyMethod.SuspendLayout();
             this.tabPage4.SuspendLayout();
             this.tabPage5.SuspendLayout();
             this.groupBox7.SuspendLayout();
@@ -826,8 +826,8 @@ namespace GarroLor
             // 
             this.groupBox3.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox3.Controls.Add(this.label18);
-            this.groupBox3.Controls.Add(this.cbxIOInputVerityMethod);
-            this.groupBox3.Controls.Add(this.tabControl_IOInputVerityMethod);
+            this.groupBox3.Controls.Add(this.cbxIOInputVerifyMethod);
+            this.groupBox3.Controls.Add(this.tabControl_IOInputVerifyMethod);
             this.groupBox3.Location = new System.Drawing.Point(12, 183);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(940, 303);
@@ -844,27 +844,27 @@ namespace GarroLor
             this.label18.TabIndex = 8;
             this.label18.Text = "I/O Input Data Verify Method";
             // 
-            // cbxIOInputVerityMethod
+            // cbxIOInputVerifyMethod
             // 
-            this.cbxIOInputVerityMethod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbxIOInputVerityMethod.FormattingEnabled = true;
-            this.cbxIOInputVerityMethod.Location = new System.Drawing.Point(514, 19);
-            this.cbxIOInputVerityMethod.Name = "cbxIOInputVerityMethod";
-            this.cbxIOInputVerityMethod.Size = new System.Drawing.Size(157, 26);
-            this.cbxIOInputVerityMethod.TabIndex = 9;
-            this.cbxIOInputVerityMethod.SelectedIndexChanged += new System.EventHandler(this.cbxIOInputVerityMethod_SelectedIndexChanged);
+            this.cbxIOInputVerifyMethod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxIOInputVerifyMethod.FormattingEnabled = true;
+            this.cbxIOInputVerifyMethod.Location = new System.Drawing.Point(514, 19);
+            this.cbxIOInputVerifyMethod.Name = "cbxIOInputVerifyMethod";
+            this.cbxIOInputVerifyMethod.Size = new System.Drawing.Size(157, 26);
+            this.cbxIOInputVerifyMethod.TabIndex = 9;
+            this.cbxIOInputVerifyMethod.SelectedIndexChanged += new System.EventHandler(this.cbxIOInputVerifyMethod_SelectedIndexChanged);
             // 
-            // tabControl_IOInputVerityMethod
+            // tabControl_IOInputVerifyMethod
             // 
-            this.tabControl_IOInputVerityMethod.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
-            this.tabControl_IOInputVerityMethod.Controls.Add(this.tabPage4);
-            this.tabControl_IOInputVerityMethod.Controls.Add(this.tabPage5);
-            this.tabControl_IOInputVerityMethod.Location = new System.Drawing.Point(6, 46);
-            this.tabControl_IOInputVerityMethod.Name = "tabControl_IOInputVerityMethod";
-            this.tabControl_IOInputVerityMethod.SelectedIndex = 0;
-            this.tabControl_IOInputVerityMethod.Size = new System.Drawing.Size(921, 251);
-            this.tabControl_IOInputVerityMethod.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
-            this.tabControl_IOInputVerityMethod.TabIndex = 10;
+            this.tabControl_IOInputVerifyMethod.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
+            this.tabControl_IOInputVerifyMethod.Controls.Add(this.tabPage4);
+            this.tabControl_IOInputVerifyMethod.Controls.Add(this.tabPage5);
+            this.tabControl_IOInputVerifyMethod.Location = new System.Drawing.Point(6, 46);
+            this.tabControl_IOInputVerifyMethod.Name = "tabControl_IOInputVerifyMethod";
+            this.tabControl_IOInputVerifyMethod.SelectedIndex = 0;
+            this.tabControl_IOInputVerifyMethod.Size = new System.Drawing.Size(921, 251);
+            this.tabControl_IOInputVerifyMethod.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+            this.tabControl_IOInputVerifyMethod.TabIndex = 10;
             // 
             // tabPage4
             // 
@@ -1593,7 +1593,7 @@ namespace GarroLor
             this.groupBox4.PerformLayout();
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
-            this.tabControl_IOInputVerityMethod.ResumeLayout(false);
+            this.tabControl_IOInputVerifyMethod.ResumeLayout(false);
             this.tabPage4.ResumeLayout(false);
             this.tabPage4.PerformLayout();
             this.tabPage5.ResumeLayout(false);
@@ -1653,9 +1653,9 @@ namespace GarroLor
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.ComboBox cbxIOInputMACID;
         private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.ComboBox cbxIOInputVerityMethod;
+        private System.Windows.Forms.ComboBox cbxIOInputVerifyMethod;
         private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.TabControl tabControl_IOInputVerityMethod;
+        private System.Windows.Forms.TabControl tabControl_IOInputVerifyMethod;
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.TabPage tabPage5;
         private System.Windows.Forms.Label label20;

@@ -98,7 +98,7 @@ namespace GarroLor
             // and Output Data pages.
             this.tabControl_TaskMenu.ItemSize = new System.Drawing.Size(0, 1);//Header height 0, make it invisible.
             this.tabControl_OutputMode.ItemSize = new System.Drawing.Size(0, 1);
-            this.tabControl_IOInputVerityMethod.ItemSize = new System.Drawing.Size(0, 1);
+            this.tabControl_IOInputVerifyMethod.ItemSize = new System.Drawing.Size(0, 1);
             this.tabControl_Explicit.ItemSize = new System.Drawing.Size(0, 1);
 
             // Initialize MAC ID list for switching
@@ -208,12 +208,12 @@ namespace GarroLor
 
 
             //Verify Input IO Data Method
-            this.cbxIOInputVerityMethod.SelectedIndexChanged -= cbxIOInputVerityMethod_SelectedIndexChanged;
-            this.cbxIOInputVerityMethod.Items.Add("Value");
-            this.cbxIOInputVerityMethod.Items.Add("I/O Output Data");
-            this.cbxIOInputVerityMethod.SelectedIndexChanged += cbxIOInputVerityMethod_SelectedIndexChanged;
+            this.cbxIOInputVerifyMethod.SelectedIndexChanged -= cbxIOInputVerifyMethod_SelectedIndexChanged;
+            this.cbxIOInputVerifyMethod.Items.Add("Value");
+            this.cbxIOInputVerifyMethod.Items.Add("I/O Output Data");
+            this.cbxIOInputVerifyMethod.SelectedIndexChanged += cbxIOInputVerifyMethod_SelectedIndexChanged;
 
-            this.cbxIOInputVerityMethod.SelectedIndex = 0;
+            this.cbxIOInputVerifyMethod.SelectedIndex = 0;
 
             // Explicit
             this.cbxExplicitVerifyMethod.SelectedIndexChanged -= cbxExplicitVerifyMethod_SelectedIndexChanged;
@@ -320,7 +320,7 @@ namespace GarroLor
                     this.tbIOInputDataStartByte.Text = this.IOInputDataStartByte.ToString();
                     this.tbIOInputDataStartBit.Text = this.IOInputDataStartBit.ToString();
 
-                    this.cbxIOInputVerityMethod.SelectedIndex = this.InputIODataVerifyMethod;
+                    this.cbxIOInputVerifyMethod.SelectedIndex = this.InputIODataVerifyMethod;
 
                     switch(this.InputIODataVerifyMethod)
                     {
@@ -599,7 +599,7 @@ namespace GarroLor
                 IOInputDataStartBit = startBitIdx;
 
 
-            this.InputIODataVerifyMethod = this.cbxIOInputVerityMethod.SelectedIndex;
+            this.InputIODataVerifyMethod = this.cbxIOInputVerifyMethod.SelectedIndex;
             switch(this.InputIODataVerifyMethod)
             {
                 case 0:
@@ -842,10 +842,10 @@ namespace GarroLor
             this.cbxVerifyOutputData_Format.SelectedIndex = this.cbxIOInputDataFormat.SelectedIndex;
         }
 
-        private void cbxIOInputVerityMethod_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbxIOInputVerifyMethod_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.InputIODataVerifyMethod = this.cbxIOInputVerityMethod.SelectedIndex;
-            this.tabControl_IOInputVerityMethod.SelectedIndex = this.InputIODataVerifyMethod;
+            this.InputIODataVerifyMethod = this.cbxIOInputVerifyMethod.SelectedIndex;
+            this.tabControl_IOInputVerifyMethod.SelectedIndex = this.InputIODataVerifyMethod;
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace GarroLor
         public string RoutineDescription { get; private set; } = "";
         public int LoopCount { get; private set; }
         public int Routine_RowIndex { get; private set; }
-        public int EdittingRowIndex { get; private set; }
+        public int EditingRowIndex { get; private set; }
 
         public TaskRoutine()
         {
@@ -31,7 +31,7 @@ namespace GarroLor
         public void SetEditInfo(string description, int loopCount, int routineRowIndex, int mode, int editingRowIndex)
         {
             Mode = mode;
-            EdittingRowIndex = editingRowIndex;
+            EditingRowIndex = editingRowIndex;
             tbRoutineDescription.Text = description;
             cbRoutineInfinite.Checked = loopCount == -1;
             tbRoutineLoopCount.Text = loopCount == -1 ? "1" : loopCount.ToString();

@@ -5,7 +5,7 @@ namespace GarroLor
 {
     public partial class FormOperation : Form
     {
-        #region Event Fuction - EditTask
+        #region Event Function - EditTask
         /// <summary>
         /// Handles confirmation from the edit menu by writing the menu's values over the selected
         /// grid row instead of adding a new row.
