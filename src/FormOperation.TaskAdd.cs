@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Net.Sockets;
 using System.Windows.Forms;
 namespace GarroLor
 {

@@ -1,8 +1,5 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
-using System.Data;
-using System.IO.Ports;
 using System.Linq;
 
 namespace GarroLor

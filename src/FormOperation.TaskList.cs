@@ -1,13 +1,6 @@
 using System;
-using System.ComponentModel;
-using System.Data;
 using System.Drawing;
-using System.Linq.Expressions;
-using System.Security.Policy;
-using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.Xml.Linq;
 
 namespace GarroLor
 {

@@ -47,7 +47,7 @@ namespace GarroLor.Tests
             Pick(Menu, "cbxIOInputData2Type", 4);
             Text(Menu, "tbIOInputDataStartByte", "0");
             Text(Menu, "tbIOInputDataStartBit", "0");
-            Pick(Menu, "cbxIOInputVerityMethod", 0);
+            Pick(Menu, "cbxIOInputVerifyMethod", 0);
             Text(Menu, "tbIOInput_VerifyValue_Min", Min.ToString());
             Text(Menu, "tbIOInput_VerifyValue_Max", Max.ToString());
         }
