@@ -206,7 +206,7 @@ namespace GarroLor
             }
             int i = 0;
             int j = 0;
-            int ButtonColomnIndex = 1;
+            int ButtonColumnIndex = 1;
             Color ButtonColor = Color.Black;
             foreach (string title in AttributeTitle)
             {
@@ -215,9 +215,9 @@ namespace GarroLor
                 // stay in the grid but have no title here. When no row matches, ButtonColor keeps
                 // the last color found.
                 j = dgvAttribute.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => string.Format("ID{0} {1}", r.Cells["dgvAttributeID"].Value, r.Cells["dgvAttributeName"].Value) == title);
-                if (dgvAttribute.Columns[ButtonColomnIndex] is DataGridViewButtonColumn && j >= 0)
+                if (dgvAttribute.Columns[ButtonColumnIndex] is DataGridViewButtonColumn && j >= 0)
                 {
-                    if (dgvAttribute.Rows[j].Cells[ButtonColomnIndex] is DataGridViewButtonCell cell)
+                    if (dgvAttribute.Rows[j].Cells[ButtonColumnIndex] is DataGridViewButtonCell cell)
                     {
                         ButtonColor = cell.Style.BackColor;
                     }

@@ -23,7 +23,7 @@ namespace GarroLor
 
             foreach (var XMLFile in XMLFiles)
             {
-                string XMLVersion = VerifyXMLRootandVersion(XMLFile);
+                string XMLVersion = VerifyXMLRootAndVersion(XMLFile);
                 // This is reset for each file before the schema is even read, because schema
                 // errors go through the same callback. ValidationCallBack is the only place that
                 // clears it, so afterwards it reports on this one file alone.
@@ -32,7 +32,7 @@ namespace GarroLor
                 // message, so the file is skipped here without another one.
                 if (!string.IsNullOrEmpty(XMLVersion))
                 {
-                    // VerifyXMLRootandVersion returns only "1.0" or "", so XsdTag is always set by
+                    // VerifyXMLRootAndVersion returns only "1.0" or "", so XsdTag is always set by
                     // the time the schema is read.
                     if (XMLVersion == "1.0")
                     {
@@ -95,7 +95,7 @@ namespace GarroLor
         }
 
         // CheckXMLRoot
-        private string VerifyXMLRootandVersion(string XMLFileName)
+        private string VerifyXMLRootAndVersion(string XMLFileName)
         {
             string version = "";
             try
@@ -153,12 +153,12 @@ namespace GarroLor
             int ErrorPosition = 0;
             string ErrorData = "";
             string ErrorLineContent = "";
-            string valErrorMssage = "Validation error: ";
+            string valErrorMessage = "Validation error: ";
             string Msg = args.Message;
             string valErrorCode = " Error code: ";
             int valErrorHR = args.Exception.HResult;
 
-            Console.WriteLine(valErrorMssage + Msg + valErrorCode + valErrorHR.ToString());
+            Console.WriteLine(valErrorMessage + Msg + valErrorCode + valErrorHR.ToString());
 
             if (args.Exception is XmlSchemaValidationException)
             {
@@ -409,7 +409,6 @@ namespace GarroLor
             dgvValue.Rows.Clear();
             tbLogLastUpdateTime.Clear();
             tbRxReceiveDataCount.Clear();
-            tbLogLastUpdateTime.Clear();
             ReceiveDataCount = 0;
 
             checkBoxShowHighLight.Checked = false; // Set back as unchecked, therefore "HideChartUnHighLigthData" does not work, otherwise can not observe new data.
