@@ -703,7 +703,7 @@ namespace GarroLor
                 // previous attribute's start position, or 0 if it is the first.
                 if (StartByteValue.HasValue)
                 {
-                    StartByte = (float)StartByteValue.Value;
+                    StartByte = StartByteValue.Value;
                 }
 
                 string AttributeName = xml.AttributeName[i];
@@ -723,7 +723,7 @@ namespace GarroLor
                     float? DataOffsetValue = xml.Offset[i];
                     if (DataGainValue.HasValue)
                     {
-                        DataGain = (float)DataGainValue; ;
+                        DataGain = (float)DataGainValue;
                     }
                     if (DataOffsetValue.HasValue)
                     {
@@ -740,7 +740,7 @@ namespace GarroLor
                     float? DataOffsetValue = xml.Offset[i];
                     if (DataGainValue.HasValue)
                     {
-                        DataGain = (float)DataGainValue; ;
+                        DataGain = (float)DataGainValue;
                     }
                     if (DataOffsetValue.HasValue)
                     {
@@ -760,7 +760,7 @@ namespace GarroLor
                     float? DataOffsetValue = xml.Offset[i];
                     if (DataGainValue.HasValue)
                     {
-                        DataGain = (float)DataGainValue; ;
+                        DataGain = (float)DataGainValue;
                     }
                     if (DataOffsetValue.HasValue)
                     {
@@ -778,7 +778,7 @@ namespace GarroLor
                     float? DataOffsetValue = xml.Offset[i];
                     if (DataGainValue.HasValue)
                     {
-                        DataGain = (float)DataGainValue; ;
+                        DataGain = (float)DataGainValue;
                     }
                     if (DataOffsetValue.HasValue)
                     {
@@ -796,7 +796,7 @@ namespace GarroLor
                     float? DataOffsetValue = xml.Offset[i];
                     if (DataGainValue.HasValue)
                     {
-                        DataGain = (float)DataGainValue; ;
+                        DataGain = (float)DataGainValue;
                     }
                     if (DataOffsetValue.HasValue)
                     {
