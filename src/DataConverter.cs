@@ -173,8 +173,7 @@ namespace GarroLor
         {
             // The bytes come out in the machine's byte order, the same order ConvertHexArr2Float
             // reads.
-            byte[] data = BitConverter.GetBytes(FloatNum);
-            return data;
+            return BitConverter.GetBytes(FloatNum);
         }
 
         // 擷取ByteArr的一段
