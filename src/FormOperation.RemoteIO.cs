@@ -1049,8 +1049,7 @@ namespace GarroLor
         }
         private List<string> VerifyXMLFile(string[] SelectedFiles)
         {
-            List<string> ValidFiles = VerifyXMLData(SelectedFiles);
-            return ValidFiles;
+            return VerifyXMLData(SelectedFiles);
         }
     }
 
