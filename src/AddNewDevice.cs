@@ -186,7 +186,7 @@ namespace GarroLor
 
                                cbxNewDeviceOutputLength.Text,
 
-                               tbEPRValue.Text.ToString().Trim()));
+                               tbEPRValue.Text.Trim()));
 
             Close();
 

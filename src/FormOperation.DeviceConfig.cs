@@ -29,7 +29,7 @@ namespace GarroLor
                 return;
             }
 
-            var ParentName = DroppedNode.Parent.Text.ToString();
+            var ParentName = DroppedNode.Parent.Text;
             // REGEX MATCH
             Match DeviceMatch = Regex.Match(ParentName, @"Device(\d+)");
             if (DeviceMatch.Success)
@@ -172,11 +172,11 @@ namespace GarroLor
             // node, the device ID comes from its parent.
             if (DroppedNode.Parent == null)
             {
-                ParentName = DroppedNode.Text.ToString();
+                ParentName = DroppedNode.Text;
             }
             else
             {
-                ParentName = DroppedNode.Parent.Text.ToString();
+                ParentName = DroppedNode.Parent.Text;
             }
             Match DeviceMatch = Regex.Match(ParentName, @"Device(\d+)");
             if (DeviceMatch.Success)
@@ -357,7 +357,7 @@ namespace GarroLor
 
             try
             {
-                dnmApi.DNMAPI_CloseMaster(Convert.ToByte(cbxModulesNo.Text.ToString()));
+                dnmApi.DNMAPI_CloseMaster(Convert.ToByte(cbxModulesNo.Text));
                 List<Thread> ThreadsToRemove = new List<Thread>();
                 // Threads are only collected here and removed in the second loop, because removing
                 // from RunningThreads while enumerating it would throw InvalidOperationException.
@@ -500,8 +500,8 @@ namespace GarroLor
             byte MasterID;
             UInt32 RetStatus = 0;
 
-            MasterNo = Convert.ToByte(cbxModulesNo.Text.ToString());
-            MasterID = Convert.ToByte(tbMasterID.Text.ToString());
+            MasterNo = Convert.ToByte(cbxModulesNo.Text);
+            MasterID = Convert.ToByte(tbMasterID.Text);
             RetStatus = dnmApi.DNMAPI_SetMasterMACID(MasterNo, MasterID);
             if (RetStatus != 0)
             {
@@ -521,8 +521,8 @@ namespace GarroLor
             byte BaudRate;
             UInt32 RetStatus = 0;
 
-            MasterNo = Convert.ToByte(cbxModulesNo.Text.ToString());
-            string StrBaudRate = tbBaudRate.Text.ToString();
+            MasterNo = Convert.ToByte(cbxModulesNo.Text);
+            string StrBaudRate = tbBaudRate.Text;
             // Only the first three characters pick the code: "125 Kbps" gives 0, "250 Kbps" gives
             // 1, and anything else, e.g. "500 Kbps", gives 2.
             StrBaudRate = StrBaudRate.Substring(0, Math.Min(3, StrBaudRate.Length));
@@ -651,7 +651,7 @@ namespace GarroLor
             GetScanList();
             // The remote IO panel is rebuilt only when its tab is showing, so it reflects the new
             // device.
-            if (tabControl1.SelectedTab.Text.ToString() == "Remote Device IO Monitor")
+            if (tabControl1.SelectedTab.Text == "Remote Device IO Monitor")
             {
                 InitRemoteIOPanel();
                 SetSlaveDeviceRemoteIOPanel();
@@ -709,7 +709,7 @@ namespace GarroLor
             }
             try
             {
-                dnmApi.DNMAPI_CloseMaster(Convert.ToByte(cbxModulesNo.Text.ToString()));
+                dnmApi.DNMAPI_CloseMaster(Convert.ToByte(cbxModulesNo.Text));
                 // The master is marked inactive even if the close call threw, because the flag is
                 // set only when the call returns.
                 IsMasterActive = false;

@@ -11,7 +11,7 @@ namespace GarroLor
     {
         private async void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string SelectTabName = tabControl1.SelectedTab.Text.ToString();
+            string SelectTabName = tabControl1.SelectedTab.Text;
 
             if (SelectTabName == "Graphic") {
                 // The status thread is stopped when leaving the IO monitor page.
@@ -319,7 +319,7 @@ namespace GarroLor
             try {
                 if (cbxModulesNo.InvokeRequired == true) {
                     cbxModulesNo.Invoke(new Action(delegate {
-                        DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+                        DeviceNo = Convert.ToByte(cbxModulesNo.Text);
                     }));
                 }
             }
@@ -337,7 +337,7 @@ namespace GarroLor
                             if (tbSlaveDeviceID.Text == string.Empty)
                                 SelectedSlaveID = 100;
                             else
-                                SelectedSlaveID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+                                SelectedSlaveID = Convert.ToByte(tbSlaveDeviceID.Text);
                         }));
                     }
 
@@ -387,7 +387,7 @@ namespace GarroLor
                             if (tbSlaveDeviceID.InvokeRequired == true) {
                                 tbSlaveDeviceID.Invoke(new Action(delegate {
                                     if (tbSlaveDeviceID.Text != "")
-                                        CurrentSlaveDeviceID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+                                        CurrentSlaveDeviceID = Convert.ToByte(tbSlaveDeviceID.Text);
                                 }));
                             }
 
@@ -501,7 +501,7 @@ namespace GarroLor
             if (ret == 0) {
                 string DeviceName = RemoteSlaveDeviceName[System.Convert.ToInt32(SlaveDeviceID)];
                 if (DeviceName == "") {
-                    GetDeviceName(Convert.ToByte(cbxModulesNo.Text.ToString()), Convert.ToByte(SlaveDeviceID));
+                    GetDeviceName(Convert.ToByte(cbxModulesNo.Text), Convert.ToByte(SlaveDeviceID));
                     DeviceName = RemoteSlaveDeviceName[System.Convert.ToInt32(SlaveDeviceID)];
                 }
 
@@ -567,7 +567,7 @@ namespace GarroLor
                         if (tbSlaveDeviceID.Text == "") {
                             return;
                         }
-                        CurrentSlaveDeviceID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+                        CurrentSlaveDeviceID = Convert.ToByte(tbSlaveDeviceID.Text);
                     }));
                 }
             }
@@ -609,7 +609,7 @@ namespace GarroLor
 
             if (cbxModulesNo.InvokeRequired == true) {
                 cbxModulesNo.Invoke(new Action(delegate {
-                    DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+                    DeviceNo = Convert.ToByte(cbxModulesNo.Text);
                 }));
             }
 
@@ -625,7 +625,7 @@ namespace GarroLor
                         tbSlaveDeviceID.Invoke(new Action(delegate {
                             // An empty device box makes Convert.ToByte throw, which ends this
                             // reader through the catch below.
-                            CurrentDeviceID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+                            CurrentDeviceID = Convert.ToByte(tbSlaveDeviceID.Text);
                         }));
                     }
 
@@ -677,7 +677,7 @@ namespace GarroLor
 
             byte DeviceNo;
             uint ret = 0;
-            DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+            DeviceNo = Convert.ToByte(cbxModulesNo.Text);
 
             ret = dnmApi.DNMAPI_StartAllDevice(DeviceNo);
             if (ret != 0) {
@@ -713,7 +713,7 @@ namespace GarroLor
 
             byte DeviceNo;
             uint ret = 0;
-            DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+            DeviceNo = Convert.ToByte(cbxModulesNo.Text);
 
             // Names are cleared before the stop call, so they are fetched again even if the stop
             // fails.
@@ -738,7 +738,7 @@ namespace GarroLor
             byte ConnectionType = 1; //poll
             uint ret = 0;
 
-            DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+            DeviceNo = Convert.ToByte(cbxModulesNo.Text);
 
             ConnectionType = RemoteSlaveIOConnTypeList[DesMACID];
             // Bit-strobe slaves take no output write here, so false is returned before any call.
@@ -769,13 +769,13 @@ namespace GarroLor
             byte ID;
             uint ret = 0;
 
-            DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+            DeviceNo = Convert.ToByte(cbxModulesNo.Text);
             if (String.IsNullOrEmpty(tbSlaveDeviceID.Text)) {
                 MessageBox.Show("Please choose a Device from the left", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            ID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+            ID = Convert.ToByte(tbSlaveDeviceID.Text);
             ret = dnmApi.DNMAPI_StartDevice(DeviceNo, ID);
 
             if (ret != 0) {
@@ -805,13 +805,13 @@ namespace GarroLor
             byte ID;
             uint ret = 0;
 
-            DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+            DeviceNo = Convert.ToByte(cbxModulesNo.Text);
             if (String.IsNullOrEmpty(tbSlaveDeviceID.Text)) {
                 MessageBox.Show("Please choose a Device from the left", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            ID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+            ID = Convert.ToByte(tbSlaveDeviceID.Text);
 
             ret = dnmApi.DNMAPI_StopDevice(DeviceNo, ID);
             if (ret != 0) {
@@ -862,13 +862,13 @@ namespace GarroLor
             byte DesMACID;
             uint ret = 0;
 
-            DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+            DeviceNo = Convert.ToByte(cbxModulesNo.Text);
             if (String.IsNullOrEmpty(tbSlaveDeviceID.Text)) {
                 MessageBox.Show("Please choose a Device from the left", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            DesMACID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+            DesMACID = Convert.ToByte(tbSlaveDeviceID.Text);
             // Pausing is allowed only for a slave whose live status is 0.
             ret = dnmApi.DNMAPI_GetSlaveStatus(DeviceNo, DesMACID);
             if (ret != 0) {

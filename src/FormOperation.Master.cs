@@ -347,7 +347,7 @@ namespace GarroLor
             UInt32 MyDNMErrCode = 0;
             byte MASTER_NO;
 
-            MASTER_NO = Convert.ToByte(cbxModulesNo.Text.ToString());
+            MASTER_NO = Convert.ToByte(cbxModulesNo.Text);
             MyDNMErrCode = dnmApi.DNMAPI_ActiveMaster(MASTER_NO);
             if (MyDNMErrCode != 0)
             {
@@ -399,7 +399,7 @@ namespace GarroLor
         }
         private void GetFirmwareVersion()
         {
-            byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text.ToString());
+            byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text);
             UInt32 FirmwareVersion = 0;
 
             FirmwareVersion = dnmApi.DNMAPI_GetFirmwareVersion(MASTER_NO);
@@ -423,7 +423,7 @@ namespace GarroLor
         }
         private void GetMasterID()
         {
-            byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text.ToString());
+            byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text);
             UInt32 MasterMacId = 0;
             string Result = "";
 
@@ -442,7 +442,7 @@ namespace GarroLor
         }
         private void GetBaudRate()
         {
-            byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text.ToString());
+            byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text);
             UInt32 Baudrate = 0;
 
             Baudrate = dnmApi.DNMAPI_GetBaudRate(MASTER_NO);
@@ -620,7 +620,7 @@ namespace GarroLor
             // before SearchAllDevices blocks the UI thread.
             await DelayAsync(100);
 
-            MasterNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+            MasterNo = Convert.ToByte(cbxModulesNo.Text);
             MyDNMErrCode = dnmApi.SearchAllDevices(MasterNo);
 
             // Return code 1055 is handled the same as 0, and both start the result-polling thread.
@@ -674,12 +674,12 @@ namespace GarroLor
                 {
                     cbxModulesNo.Invoke((Action)delegate
                     {
-                        DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+                        DeviceNo = Convert.ToByte(cbxModulesNo.Text);
                     });
                 }
                 else
                 {
-                    DeviceNo = Convert.ToByte(cbxModulesNo.Text.ToString());
+                    DeviceNo = Convert.ToByte(cbxModulesNo.Text);
                 }
 
                 // Polling if it is search OK

@@ -24,14 +24,14 @@ namespace GarroLor
             byte slaveID; //Slave ID, will get from tbSlaveDeviceID.
             uint ret = 0;
 
-            masterID = Convert.ToByte(cbxModulesNo.Text.ToString());
+            masterID = Convert.ToByte(cbxModulesNo.Text);
 
             if (String.IsNullOrEmpty(tbSlaveDeviceID.Text))
             {
                 MessageBox.Show("Please choose a Device from the left", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            slaveID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+            slaveID = Convert.ToByte(tbSlaveDeviceID.Text);
 
             // Any nonzero status stops here with the card's error text, and no resume is sent.
             ret = dnmApi.DNMAPI_GetSlaveStatus(masterID, slaveID);
@@ -113,8 +113,8 @@ namespace GarroLor
 
             uint ret = 0;
 
-            masterID = Convert.ToByte(cbxModulesNo.Text.ToString());
-            slaveID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+            masterID = Convert.ToByte(cbxModulesNo.Text);
+            slaveID = Convert.ToByte(tbSlaveDeviceID.Text);
 
             // Normal IO Connection has Max IO Data, but Some Slave may have larger Data length then Max IO Data if Expicit Connection (getVendorAttribute) while Normal IO Connection going.  
             // Check Output Data 一般IO Connection 中 最大為Max IO Data, 但連線中以 getVendorAttribute 透過Explicit Connection 作IO資料存取時 其資料 有可能超過Max IO Data. 
@@ -268,7 +268,7 @@ namespace GarroLor
             {
                 return;
             }
-            masterID = Convert.ToByte(cbxModulesNo.Text.ToString());
+            masterID = Convert.ToByte(cbxModulesNo.Text);
 
             tbGetAttrData.Text = "";
 
@@ -332,10 +332,10 @@ namespace GarroLor
             }
             try
             {
-                String tempClassID = tbGetAttrClassID.Text.ToString();
+                String tempClassID = tbGetAttrClassID.Text;
 
-                string tmpInstanceID = tbGetAttrInstanceID.Text.ToString();
-                string tmpAttributeID = tbGetAttrAttributeID.Text.ToString();
+                string tmpInstanceID = tbGetAttrInstanceID.Text;
+                string tmpAttributeID = tbGetAttrAttributeID.Text;
 
                 // Each check returns one format code. When all three fields use the same format,
                 // the OR gives that same code, and the branch below then parses all three fields
@@ -350,7 +350,7 @@ namespace GarroLor
 
                 // The destination MAC ID always comes from the selected slave, not from an
                 // attribute box.
-                DesMACID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+                DesMACID = Convert.ToByte(tbSlaveDeviceID.Text);
 
                 if (checkResult == checkOK)
                 {
@@ -424,7 +424,7 @@ namespace GarroLor
             {
                 if (c is RadioButton rb && rb.Checked)
                 {
-                    selectedRb = rb.Text.ToString();
+                    selectedRb = rb.Text;
                 }
             }
 
@@ -513,7 +513,7 @@ namespace GarroLor
             {
                 return;
             }
-            masterID = Convert.ToByte(cbxModulesNo.Text.ToString());
+            masterID = Convert.ToByte(cbxModulesNo.Text);
 
             tbSetAttrResult.Text = "";
 
@@ -583,10 +583,10 @@ namespace GarroLor
             }
             try
             {
-                String tempClassID = tbSetAttrClassID.Text.ToString();
+                String tempClassID = tbSetAttrClassID.Text;
 
-                string tmpInstanceID = tbSetAttrInstanceID.Text.ToString();
-                string tmpAttributeID = tbSetAttrAttributeID.Text.ToString();
+                string tmpInstanceID = tbSetAttrInstanceID.Text;
+                string tmpAttributeID = tbSetAttrAttributeID.Text;
 
                 checkResult = (ushort)((CheckIDFormat(tempClassID)) | (CheckIDFormat(tmpInstanceID)) | (CheckIDFormat(tmpAttributeID)));
 
@@ -596,7 +596,7 @@ namespace GarroLor
                     return false;
                 }
 
-                DesMACID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+                DesMACID = Convert.ToByte(tbSlaveDeviceID.Text);
 
                 if (checkResult == checkOK)
                 {
@@ -611,7 +611,7 @@ namespace GarroLor
                     AttributeID = Convert.ToByte(tmpAttributeID, 16);
                 }
 
-                string tempData = tbSetAttrData.Text.ToString();
+                string tempData = tbSetAttrData.Text;
 
                 checkResult = CheckDataFormat(tempData);
 
@@ -665,7 +665,7 @@ namespace GarroLor
 
             tbSendEPCMSGResponse.Text = "";
             
-            masterID = Convert.ToByte(cbxModulesNo.Text.ToString()); //Get masterID from cbxModulesNo.
+            masterID = Convert.ToByte(cbxModulesNo.Text); //Get masterID from cbxModulesNo.
 
             if (! GetInfoSendEPCMSG (ref DesMACID, ref ServiceID, ref ClassID, ref InstanceID, ref DataLen, ref Data))
             {
@@ -729,9 +729,9 @@ namespace GarroLor
 
             try
             {
-                string tempServiceID = tbSendEPCMSGServiceID.Text.ToString();
-                string tempClassID = tbSendEPCMSGClassID.Text.ToString();
-                string tempInstanceID = tbSendEPCMSGInstanceID.Text.ToString();
+                string tempServiceID = tbSendEPCMSGServiceID.Text;
+                string tempClassID = tbSendEPCMSGClassID.Text;
+                string tempInstanceID = tbSendEPCMSGInstanceID.Text;
 
                 checkResult = (ushort)((CheckIDFormat(tempServiceID)) | (CheckIDFormat(tempClassID)) | (CheckIDFormat(tempInstanceID)));
 
@@ -741,7 +741,7 @@ namespace GarroLor
                     return false;
                 }
 
-                DesMACID = Convert.ToByte(tbSlaveDeviceID.Text.ToString());
+                DesMACID = Convert.ToByte(tbSlaveDeviceID.Text);
 
                 if (checkResult == checkOK)
                 {
@@ -758,14 +758,14 @@ namespace GarroLor
 
                 // Blank or whitespace-only data sends a message with no payload: length 0 and an
                 // empty array, rather than a format error.
-                if ( tbSendEPCMSGData.Text.ToString().Trim() == "" )
+                if ( tbSendEPCMSGData.Text.Trim() == "" )
                 {
                     DataLen = 0;
                     Data = new byte[0];
                 }
                 else
                 {
-                    string tempData = tbSendEPCMSGData.Text.ToString();
+                    string tempData = tbSendEPCMSGData.Text;
 
                     checkResult = CheckDataFormat(tempData);
 
@@ -813,7 +813,7 @@ namespace GarroLor
             {
                 if (control is RadioButton rb && rb.Checked)
                 {
-                    selectedRb = rb.Text.ToString();
+                    selectedRb = rb.Text;
                 }
             }
 
