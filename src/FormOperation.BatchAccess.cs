@@ -163,7 +163,7 @@ namespace GarroLor
 
             IsStopGroupEpcMsgPress = false;
             const ushort Hex = 16;
-            byte MasterId = Convert.ToByte(cbxModulesNo.Text.ToString());
+            byte MasterId = Convert.ToByte(cbxModulesNo.Text);
             ushort DataLen = 0;
             // Data and ResultData are allocated once and cleared for each row. The reply length is
             // carried separately in ResultDataLen.
@@ -225,7 +225,7 @@ namespace GarroLor
                 RadioButton radio_Format = ctl as RadioButton;
                 if (radio_Format != null && radio_Format.Checked)
                 {
-                    ResultFormat = radio_Format.Text.ToString();
+                    ResultFormat = radio_Format.Text;
                 }
             }
 
@@ -419,7 +419,7 @@ namespace GarroLor
                 RadioButton radio_Format = ctl as RadioButton;
                 if (radio_Format != null && radio_Format.Checked)
                 {
-                    tempFormat = radio_Format.Text.ToString();
+                    tempFormat = radio_Format.Text;
                 }
             }
 
@@ -644,10 +644,10 @@ namespace GarroLor
                 // 讀取控制項之內容區
                 ushort Temp = 0;
                 DesMACId_num = Convert.ToByte(cbxGroupEpcSlaveID.Text);
-                string ServiceId_num = tbGroupEpcServiceID.Text.ToString();
-                string ClassId_str = tbGroupEpcClassID.Text.ToString();
-                string InstanceId_num = tbGroupEpcInstanceID.Text.ToString();
-                string Description_str = tbGroupEpcDescription.Text.ToString();
+                string ServiceId_num = tbGroupEpcServiceID.Text;
+                string ClassId_str = tbGroupEpcClassID.Text;
+                string InstanceId_num = tbGroupEpcInstanceID.Text;
+                string Description_str = tbGroupEpcDescription.Text;
                 // 判斷設定值的格式是否OK
                 Temp = (ushort)(CheckIDFormat(ServiceId_num) | CheckIDFormat(ClassId_str) | CheckIDFormat(InstanceId_num));
                 if (Temp != iDecimal && Temp != IdFormat)
@@ -655,7 +655,7 @@ namespace GarroLor
                     MessageBox.Show("Please enter valid decimal number or a Hex Number. Ex: \"0x01\" or \"1\"", "Format error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                tbDataByte = tbGroupEpcDataByte.Text.ToString().Trim();
+                tbDataByte = tbGroupEpcDataByte.Text.Trim();
                 if (tbDataByte != "")
                 {
                     Temp = CheckDataFormat(tbDataByte);

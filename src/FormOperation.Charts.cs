@@ -648,10 +648,10 @@ namespace GarroLor
             byte[] _ResultData = new byte[CP_NOCLOSE_BUTTON];
 
             _SlaveID = Convert.ToByte(cbxGroupEpcSlaveID.Text);
-            _ServiceID = tbGroupEpcServiceID.Text.ToString();
-            _ClassID = tbGroupEpcClassID.Text.ToString();
-            _InstanceID = tbGroupEpcInstanceID.Text.ToString();
-            _Description = tbGroupEpcDescription.Text.ToString();
+            _ServiceID = tbGroupEpcServiceID.Text;
+            _ClassID = tbGroupEpcClassID.Text;
+            _InstanceID = tbGroupEpcInstanceID.Text;
+            _Description = tbGroupEpcDescription.Text;
 
             // CheckIDFormat results are OR-ed, so the IDs pass only when all three return the same
             // flag: 1 for all, or 16 for all. A mix gives 17 and is rejected.
@@ -662,7 +662,7 @@ namespace GarroLor
                 MessageBox.Show("Please enter valid decimal number or a Hex Number. Ex: \"0x01\" or \"1\"", "Format error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            string DataString = tbGroupEpcDataByte.Text.ToString().Trim();
+            string DataString = tbGroupEpcDataByte.Text.Trim();
             if (DataString != "")
             {
                 // The data field must give HasSetRev exactly. It is converted only to check that
