@@ -665,7 +665,7 @@ namespace GarroLor
             double valueDouble = 0;
 
             //Verify Explicit MACID
-            this.ExplicitMACID = Convert.ToByte(this.cbxExplicitMACID.Text.ToString());
+            this.ExplicitMACID = Convert.ToByte(this.cbxExplicitMACID.Text);
             // The service must be "0x" plus hex that fits in a byte. "0x10" gives 16, while
             // "0x100" is rejected by byte.TryParse. The Substring(2) calls run only after the
             // regex match, because || short-circuits.
