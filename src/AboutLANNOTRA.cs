@@ -96,11 +96,7 @@ namespace GarroLor
 
         {
 
-            uint ver = 0;
-
-
-
-            ver = _dnmApi.DNMAPI_GetDLLVersion();
+            uint ver = _dnmApi.DNMAPI_GetDLLVersion();
 
             // Only the low 16 bits are shown, each byte in hex. For example, 0x010A gives "DLL
             // Ver: 1.A".

@@ -400,9 +400,7 @@ namespace GarroLor
         private void GetFirmwareVersion()
         {
             byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text);
-            UInt32 FirmwareVersion = 0;
-
-            FirmwareVersion = dnmApi.DNMAPI_GetFirmwareVersion(MASTER_NO);
+            UInt32 FirmwareVersion = dnmApi.DNMAPI_GetFirmwareVersion(MASTER_NO);
             // The high byte and the low byte are each printed in hex. Example: 0x0150 shows as "
             // 1.50" and 0x0245 as " 2.45".
             tbFirmwareVer.Text = String.Format(" {0:X}.{1:X}", (FirmwareVersion >> 8), (FirmwareVersion & 0xff));
@@ -424,10 +422,9 @@ namespace GarroLor
         private void GetMasterID()
         {
             byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text);
-            UInt32 MasterMacId = 0;
             string Result = "";
 
-            MasterMacId = dnmApi.DNMAPI_GetMasterMACID(MASTER_NO);
+            UInt32 MasterMacId = dnmApi.DNMAPI_GetMasterMACID(MASTER_NO);
             tbMasterID.Text = MasterMacId.ToString();
             tbMasterID.BackColor = Color.White;
 
@@ -443,9 +440,7 @@ namespace GarroLor
         private void GetBaudRate()
         {
             byte MASTER_NO = Convert.ToByte(cbxModulesNo.Text);
-            UInt32 Baudrate = 0;
-
-            Baudrate = dnmApi.DNMAPI_GetBaudRate(MASTER_NO);
+            UInt32 Baudrate = dnmApi.DNMAPI_GetBaudRate(MASTER_NO);
             tbBaudRate.BackColor = Color.White;
 
             // Only codes 0, 1 and 2 are baud rates. Any other value is passed to
