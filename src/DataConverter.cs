@@ -15,17 +15,17 @@ namespace GarroLor
         {
             // Codes 0..4 map to names and any other code maps to "Explicit", so an unknown code
             // comes back as 0 from ConvertIOType2Byte.
-            switch (Convert.ToInt32(IOType))
+            switch ((ConnType)IOType)
             {
-                case 0:
+                case ConnType.Explicit:
                     return "Explicit";
-                case 1:
+                case ConnType.Poll:
                     return "Poll";
-                case 2:
+                case ConnType.BitStrobe:
                     return "Bit-Strobe";
-                case 3:
+                case ConnType.COS:
                     return "COS";
-                case 4:
+                case ConnType.Cyclic:
                     return "Cyclic";
                 default:
                     return "Explicit";
@@ -38,17 +38,17 @@ namespace GarroLor
             switch (IOType)
             {
                 case "Explicit":
-                    return 0;
+                    return (byte)ConnType.Explicit;
                 case "Poll":
-                    return 1;
+                    return (byte)ConnType.Poll;
                 case "Bit-Strobe":
-                    return 2;
+                    return (byte)ConnType.BitStrobe;
                 case "COS":
-                    return 3;
+                    return (byte)ConnType.COS;
                 case "Cyclic":
-                    return 4;
+                    return (byte)ConnType.Cyclic;
                 default:
-                    return 0;
+                    return (byte)ConnType.Explicit;
             }
         }
 
