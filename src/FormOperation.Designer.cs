@@ -68,7 +68,7 @@ namespace GarroLor
             this.lbRemoveDevice = new System.Windows.Forms.Label();
             this.tpRemoteDeviceIOMonitor = new System.Windows.Forms.TabPage();
             this.tableLayoutPanelRemoteDevice = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanelReomteDeviceIORightPage = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanelRemoteDeviceIORightPage = new System.Windows.Forms.TableLayoutPanel();
             this.panel3 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel15 = new System.Windows.Forms.TableLayoutPanel();
             this.label7 = new System.Windows.Forms.Label();
@@ -79,7 +79,7 @@ namespace GarroLor
             this.pbResumeIO = new System.Windows.Forms.Button();
             this.tabControl2 = new System.Windows.Forms.TabControl();
             this.tpRemoteIO = new System.Windows.Forms.TabPage();
-            this.tableLayoutPanelRenoteIO = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanelRemoteIO = new System.Windows.Forms.TableLayoutPanel();
             this.tbInputField = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
             this.panel10 = new System.Windows.Forms.Panel();
@@ -163,7 +163,7 @@ namespace GarroLor
             this.label9 = new System.Windows.Forms.Label();
             this.panelSlaveDevice = new System.Windows.Forms.Panel();
             this.tpGraphic = new System.Windows.Forms.TabPage();
-            this.tableLayoutPanel1Graphic = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanelGraphic = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanelValue = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanelValueTop = new System.Windows.Forms.TableLayoutPanel();
             this.label30 = new System.Windows.Forms.Label();
@@ -180,7 +180,7 @@ namespace GarroLor
             this.dgvValueHighLight = new System.Windows.Forms.DataGridViewImageColumn();
             this.dgvValueMessage = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tableLayoutPanelChartAttributeRawData = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPaneAttributeRawData = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanelAttributeRawData = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanelRawData = new System.Windows.Forms.TableLayoutPanel();
             this.dgvRawData = new System.Windows.Forms.DataGridView();
             this.dgvRawDataTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -381,12 +381,12 @@ namespace GarroLor
             this.panel1.SuspendLayout();
             this.tpRemoteDeviceIOMonitor.SuspendLayout();
             this.tableLayoutPanelRemoteDevice.SuspendLayout();
-            this.tableLayoutPanelReomteDeviceIORightPage.SuspendLayout();
+            this.tableLayoutPanelRemoteDeviceIORightPage.SuspendLayout();
             this.panel3.SuspendLayout();
             this.tableLayoutPanel15.SuspendLayout();
             this.tabControl2.SuspendLayout();
             this.tpRemoteIO.SuspendLayout();
-            this.tableLayoutPanelRenoteIO.SuspendLayout();
+            this.tableLayoutPanelRemoteIO.SuspendLayout();
             this.panel10.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRemoteSlaveInfo)).BeginInit();
             this.tableLayoutPanel14.SuspendLayout();
@@ -417,13 +417,13 @@ namespace GarroLor
             this.tableLayoutPanel1.SuspendLayout();
             this.tableLayoutPanel10.SuspendLayout();
             this.tpGraphic.SuspendLayout();
-            this.tableLayoutPanel1Graphic.SuspendLayout();
+            this.tableLayoutPanelGraphic.SuspendLayout();
             this.tableLayoutPanelValue.SuspendLayout();
             this.tableLayoutPanelValueTop.SuspendLayout();
             this.panel9.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvValue)).BeginInit();
             this.tableLayoutPanelChartAttributeRawData.SuspendLayout();
-            this.tableLayoutPaneAttributeRawData.SuspendLayout();
+            this.tableLayoutPanelAttributeRawData.SuspendLayout();
             this.tableLayoutPanelRawData.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRawData)).BeginInit();
             this.tableLayoutPanel16.SuspendLayout();

@@ -375,7 +375,7 @@ namespace GarroLor
             // 
             // tpGraphic
             // 
-            this.tpGraphic.Controls.Add(this.tableLayoutPanel1Graphic);
+            this.tpGraphic.Controls.Add(this.tableLayoutPanelGraphic);
             this.tpGraphic.Controls.Add(this.toolStrip3);
             this.tpGraphic.Location = new System.Drawing.Point(4, 24);
             this.tpGraphic.Name = "tpGraphic";
@@ -385,20 +385,20 @@ namespace GarroLor
             this.tpGraphic.Text = "Graphic";
             this.tpGraphic.UseVisualStyleBackColor = true;
             // 
-            // tableLayoutPanel1Graphic
+            // tableLayoutPanelGraphic
             // 
-            this.tableLayoutPanel1Graphic.ColumnCount = 1;
-            this.tableLayoutPanel1Graphic.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1Graphic.Controls.Add(this.tableLayoutPanelValue, 0, 1);
-            this.tableLayoutPanel1Graphic.Controls.Add(this.tableLayoutPanelChartAttributeRawData, 0, 0);
-            this.tableLayoutPanel1Graphic.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel1Graphic.Location = new System.Drawing.Point(3, 30);
-            this.tableLayoutPanel1Graphic.Name = "tableLayoutPanel1Graphic";
-            this.tableLayoutPanel1Graphic.RowCount = 2;
-            this.tableLayoutPanel1Graphic.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 70F));
-            this.tableLayoutPanel1Graphic.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 30F));
-            this.tableLayoutPanel1Graphic.Size = new System.Drawing.Size(1154, 690);
-            this.tableLayoutPanel1Graphic.TabIndex = 12;
+            this.tableLayoutPanelGraphic.ColumnCount = 1;
+            this.tableLayoutPanelGraphic.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelGraphic.Controls.Add(this.tableLayoutPanelValue, 0, 1);
+            this.tableLayoutPanelGraphic.Controls.Add(this.tableLayoutPanelChartAttributeRawData, 0, 0);
+            this.tableLayoutPanelGraphic.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelGraphic.Location = new System.Drawing.Point(3, 30);
+            this.tableLayoutPanelGraphic.Name = "tableLayoutPanelGraphic";
+            this.tableLayoutPanelGraphic.RowCount = 2;
+            this.tableLayoutPanelGraphic.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 70F));
+            this.tableLayoutPanelGraphic.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 30F));
+            this.tableLayoutPanelGraphic.Size = new System.Drawing.Size(1154, 690);
+            this.tableLayoutPanelGraphic.TabIndex = 12;
             // 
             // tableLayoutPanelValue
             // 
@@ -576,7 +576,7 @@ namespace GarroLor
             this.tableLayoutPanelChartAttributeRawData.ColumnCount = 2;
             this.tableLayoutPanelChartAttributeRawData.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 27F));
             this.tableLayoutPanelChartAttributeRawData.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 73F));
-            this.tableLayoutPanelChartAttributeRawData.Controls.Add(this.tableLayoutPaneAttributeRawData, 0, 0);
+            this.tableLayoutPanelChartAttributeRawData.Controls.Add(this.tableLayoutPanelAttributeRawData, 0, 0);
             this.tableLayoutPanelChartAttributeRawData.Controls.Add(this.flowLayoutPanelRxGraph, 1, 0);
             this.tableLayoutPanelChartAttributeRawData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelChartAttributeRawData.Location = new System.Drawing.Point(3, 3);
@@ -586,21 +586,21 @@ namespace GarroLor
             this.tableLayoutPanelChartAttributeRawData.Size = new System.Drawing.Size(1148, 477);
             this.tableLayoutPanelChartAttributeRawData.TabIndex = 13;
             // 
-            // tableLayoutPaneAttributeRawData
+            // tableLayoutPanelAttributeRawData
             // 
-            this.tableLayoutPaneAttributeRawData.ColumnCount = 1;
-            this.tableLayoutPaneAttributeRawData.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPaneAttributeRawData.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutPaneAttributeRawData.Controls.Add(this.tableLayoutPanelRawData, 0, 1);
-            this.tableLayoutPaneAttributeRawData.Controls.Add(this.tableLayoutPanelAttribute, 0, 0);
-            this.tableLayoutPaneAttributeRawData.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPaneAttributeRawData.Location = new System.Drawing.Point(3, 3);
-            this.tableLayoutPaneAttributeRawData.Name = "tableLayoutPaneAttributeRawData";
-            this.tableLayoutPaneAttributeRawData.RowCount = 2;
-            this.tableLayoutPaneAttributeRawData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPaneAttributeRawData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPaneAttributeRawData.Size = new System.Drawing.Size(303, 471);
-            this.tableLayoutPaneAttributeRawData.TabIndex = 14;
+            this.tableLayoutPanelAttributeRawData.ColumnCount = 1;
+            this.tableLayoutPanelAttributeRawData.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelAttributeRawData.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tableLayoutPanelAttributeRawData.Controls.Add(this.tableLayoutPanelRawData, 0, 1);
+            this.tableLayoutPanelAttributeRawData.Controls.Add(this.tableLayoutPanelAttribute, 0, 0);
+            this.tableLayoutPanelAttributeRawData.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelAttributeRawData.Location = new System.Drawing.Point(3, 3);
+            this.tableLayoutPanelAttributeRawData.Name = "tableLayoutPanelAttributeRawData";
+            this.tableLayoutPanelAttributeRawData.RowCount = 2;
+            this.tableLayoutPanelAttributeRawData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanelAttributeRawData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanelAttributeRawData.Size = new System.Drawing.Size(303, 471);
+            this.tableLayoutPanelAttributeRawData.TabIndex = 14;
             // 
             // tableLayoutPanelRawData
             // 

@@ -153,7 +153,7 @@ namespace GarroLor
             this.tableLayoutPanelRemoteDevice.ColumnCount = 2;
             this.tableLayoutPanelRemoteDevice.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanelRemoteDevice.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanelRemoteDevice.Controls.Add(this.tableLayoutPanelReomteDeviceIORightPage, 1, 0);
+            this.tableLayoutPanelRemoteDevice.Controls.Add(this.tableLayoutPanelRemoteDeviceIORightPage, 1, 0);
             this.tableLayoutPanelRemoteDevice.Controls.Add(this.panelSlaveDevice, 0, 0);
             this.tableLayoutPanelRemoteDevice.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelRemoteDevice.Location = new System.Drawing.Point(3, 3);
@@ -164,22 +164,22 @@ namespace GarroLor
             this.tableLayoutPanelRemoteDevice.Size = new System.Drawing.Size(1154, 717);
             this.tableLayoutPanelRemoteDevice.TabIndex = 4;
             //
-            // tableLayoutPanelReomteDeviceIORightPage
+            // tableLayoutPanelRemoteDeviceIORightPage
             //
-            this.tableLayoutPanelReomteDeviceIORightPage.ColumnCount = 1;
-            this.tableLayoutPanelReomteDeviceIORightPage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanelReomteDeviceIORightPage.Controls.Add(this.panel3, 0, 0);
-            this.tableLayoutPanelReomteDeviceIORightPage.Controls.Add(this.tabControl2, 0, 2);
-            this.tableLayoutPanelReomteDeviceIORightPage.Controls.Add(this.tableLayoutPanel10, 0, 1);
-            this.tableLayoutPanelReomteDeviceIORightPage.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanelReomteDeviceIORightPage.Location = new System.Drawing.Point(580, 3);
-            this.tableLayoutPanelReomteDeviceIORightPage.Name = "tableLayoutPanelReomteDeviceIORightPage";
-            this.tableLayoutPanelReomteDeviceIORightPage.RowCount = 3;
-            this.tableLayoutPanelReomteDeviceIORightPage.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7F));
-            this.tableLayoutPanelReomteDeviceIORightPage.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 12F));
-            this.tableLayoutPanelReomteDeviceIORightPage.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 81F));
-            this.tableLayoutPanelReomteDeviceIORightPage.Size = new System.Drawing.Size(571, 711);
-            this.tableLayoutPanelReomteDeviceIORightPage.TabIndex = 5;
+            this.tableLayoutPanelRemoteDeviceIORightPage.ColumnCount = 1;
+            this.tableLayoutPanelRemoteDeviceIORightPage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelRemoteDeviceIORightPage.Controls.Add(this.panel3, 0, 0);
+            this.tableLayoutPanelRemoteDeviceIORightPage.Controls.Add(this.tabControl2, 0, 2);
+            this.tableLayoutPanelRemoteDeviceIORightPage.Controls.Add(this.tableLayoutPanel10, 0, 1);
+            this.tableLayoutPanelRemoteDeviceIORightPage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelRemoteDeviceIORightPage.Location = new System.Drawing.Point(580, 3);
+            this.tableLayoutPanelRemoteDeviceIORightPage.Name = "tableLayoutPanelRemoteDeviceIORightPage";
+            this.tableLayoutPanelRemoteDeviceIORightPage.RowCount = 3;
+            this.tableLayoutPanelRemoteDeviceIORightPage.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7F));
+            this.tableLayoutPanelRemoteDeviceIORightPage.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 12F));
+            this.tableLayoutPanelRemoteDeviceIORightPage.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 81F));
+            this.tableLayoutPanelRemoteDeviceIORightPage.Size = new System.Drawing.Size(571, 711);
+            this.tableLayoutPanelRemoteDeviceIORightPage.TabIndex = 5;
             //
             // panel3
             //
@@ -315,7 +315,7 @@ namespace GarroLor
             //
             // tpRemoteIO
             //
-            this.tpRemoteIO.Controls.Add(this.tableLayoutPanelRenoteIO);
+            this.tpRemoteIO.Controls.Add(this.tableLayoutPanelRemoteIO);
             this.tpRemoteIO.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tpRemoteIO.Location = new System.Drawing.Point(4, 28);
             this.tpRemoteIO.Name = "tpRemoteIO";
@@ -325,26 +325,26 @@ namespace GarroLor
             this.tpRemoteIO.Text = "Remote IO";
             this.tpRemoteIO.UseVisualStyleBackColor = true;
             //
-            // tableLayoutPanelRenoteIO
+            // tableLayoutPanelRemoteIO
             //
-            this.tableLayoutPanelRenoteIO.ColumnCount = 1;
-            this.tableLayoutPanelRenoteIO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanelRenoteIO.Controls.Add(this.tbInputField, 0, 4);
-            this.tableLayoutPanelRenoteIO.Controls.Add(this.label11, 0, 3);
-            this.tableLayoutPanelRenoteIO.Controls.Add(this.panel10, 0, 1);
-            this.tableLayoutPanelRenoteIO.Controls.Add(this.dgvRemoteSlaveInfo, 0, 0);
-            this.tableLayoutPanelRenoteIO.Controls.Add(this.tableLayoutPanel14, 0, 2);
-            this.tableLayoutPanelRenoteIO.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanelRenoteIO.Location = new System.Drawing.Point(3, 3);
-            this.tableLayoutPanelRenoteIO.Name = "tableLayoutPanelRenoteIO";
-            this.tableLayoutPanelRenoteIO.RowCount = 5;
-            this.tableLayoutPanelRenoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 18.19887F));
-            this.tableLayoutPanelRenoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.129456F));
-            this.tableLayoutPanelRenoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 23.07692F));
-            this.tableLayoutPanelRenoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 6.566604F));
-            this.tableLayoutPanelRenoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 44.84053F));
-            this.tableLayoutPanelRenoteIO.Size = new System.Drawing.Size(551, 533);
-            this.tableLayoutPanelRenoteIO.TabIndex = 5;
+            this.tableLayoutPanelRemoteIO.ColumnCount = 1;
+            this.tableLayoutPanelRemoteIO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelRemoteIO.Controls.Add(this.tbInputField, 0, 4);
+            this.tableLayoutPanelRemoteIO.Controls.Add(this.label11, 0, 3);
+            this.tableLayoutPanelRemoteIO.Controls.Add(this.panel10, 0, 1);
+            this.tableLayoutPanelRemoteIO.Controls.Add(this.dgvRemoteSlaveInfo, 0, 0);
+            this.tableLayoutPanelRemoteIO.Controls.Add(this.tableLayoutPanel14, 0, 2);
+            this.tableLayoutPanelRemoteIO.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelRemoteIO.Location = new System.Drawing.Point(3, 3);
+            this.tableLayoutPanelRemoteIO.Name = "tableLayoutPanelRemoteIO";
+            this.tableLayoutPanelRemoteIO.RowCount = 5;
+            this.tableLayoutPanelRemoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 18.19887F));
+            this.tableLayoutPanelRemoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.129456F));
+            this.tableLayoutPanelRemoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 23.07692F));
+            this.tableLayoutPanelRemoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 6.566604F));
+            this.tableLayoutPanelRemoteIO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 44.84053F));
+            this.tableLayoutPanelRemoteIO.Size = new System.Drawing.Size(551, 533);
+            this.tableLayoutPanelRemoteIO.TabIndex = 5;
             //
             // tbInputField
             //

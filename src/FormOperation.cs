@@ -267,7 +267,7 @@ namespace GarroLor
         private TableLayoutPanel tableLayoutPanel4;
         private TableLayoutPanel tableLayoutPanel5;
         private TableLayoutPanel tableLayoutPanel2;
-        private TableLayoutPanel tableLayoutPanelRenoteIO;
+        private TableLayoutPanel tableLayoutPanelRemoteIO;
         private Panel panel10;
         private TableLayoutPanel tableLayoutPanelRemoteDevice;
         private TableLayoutPanel tableLayoutPanel6;
@@ -286,7 +286,7 @@ namespace GarroLor
         private GroupBox groupBox13;
         private GroupBox groupBox12;
         private TableLayoutPanel tableLayoutPanel9;
-        private TableLayoutPanel tableLayoutPanelReomteDeviceIORightPage;
+        private TableLayoutPanel tableLayoutPanelRemoteDeviceIORightPage;
         private TableLayoutPanel tableLayoutPanel1;
         private TableLayoutPanel tableLayoutPanel10;
         private TableLayoutPanel tableLayoutPanel11;
@@ -294,8 +294,8 @@ namespace GarroLor
         private TableLayoutPanel tableLayoutPanel13;
         private TableLayoutPanel tableLayoutPanel14;
         private TableLayoutPanel tableLayoutPanelChartAttributeRawData;
-        private TableLayoutPanel tableLayoutPanel1Graphic;
-        private TableLayoutPanel tableLayoutPaneAttributeRawData;
+        private TableLayoutPanel tableLayoutPanelGraphic;
+        private TableLayoutPanel tableLayoutPanelAttributeRawData;
         private TableLayoutPanel tableLayoutPanelRawData;
         private TableLayoutPanel tableLayoutPanelAttribute;
         private TableLayoutPanel tableLayoutPanelValue;
