@@ -74,7 +74,7 @@ namespace GarroLor
         /// </summary>
         private void pbSend_Click(object sender, EventArgs e) //按鈕_執行Send (寫入output data)
         {
-            byte[] data = new byte[CP_NOCLOSE_BUTTON];   //data size beyond Normal IO Connection's Maximum Data Bytes, recommend the size of array should be bigger.
+            byte[] data = new byte[512];   //data size beyond Normal IO Connection's Maximum Data Bytes, recommend the size of array should be bigger.
             ushort dataOfLen = 0;   //Parameter origin, use to assign hex data array length finally.
 
             // When the field holds this exact text, the Pause and Resume buttons are shown and
@@ -504,7 +504,7 @@ namespace GarroLor
             byte AttributeID = 0;
 
             ushort DataLen = 0;
-            byte[] Data = new byte[CP_NOCLOSE_BUTTON];
+            byte[] Data = new byte[512];
 
             byte masterID;
             uint ret = 0;
@@ -652,7 +652,7 @@ namespace GarroLor
             ushort InstanceID = 0x00;
 
             ushort DataLen = 0x00;
-            byte[] Data = new byte[CP_NOCLOSE_BUTTON];
+            byte[] Data = new byte[512];
 
             byte masterID;
             uint ret = 0;
