@@ -167,7 +167,7 @@ namespace GarroLor
             ushort DataLen = 0;
             // Data and ResultData are allocated once and cleared for each row. The reply length is
             // carried separately in ResultDataLen.
-            byte[] Data = new byte[CP_NOCLOSE_BUTTON];
+            byte[] Data = new byte[512];
 
             byte DestMACId = 0x00;
             byte ServiceId = 0x00;
@@ -175,7 +175,7 @@ namespace GarroLor
             ushort InstanceId = 0x00;
 
             ushort ResultDataLen = 0;
-            byte[] ResultData = new byte[CP_NOCLOSE_BUTTON];
+            byte[] ResultData = new byte[512];
             string tbDataByte = "";
             int ListIndex = 0;
             uint Delayms = 0;
@@ -626,7 +626,7 @@ namespace GarroLor
             byte DesMACId_num;
             ushort ClassId_num;
 
-            byte[] Data = new byte[CP_NOCLOSE_BUTTON];
+            byte[] Data = new byte[512];
             string tbDataByte;
             ushort DataLen = 0;
             uint Delayms = 0;

@@ -645,7 +645,7 @@ namespace GarroLor
             string _ServiceID = "", _ClassID = "", _InstanceID = "", _Data = "", _Description = "";
             UInt32 _DelayTime = 0;
             UInt16 _ResultDataLen = 0;
-            byte[] _ResultData = new byte[CP_NOCLOSE_BUTTON];
+            byte[] _ResultData = new byte[512];
 
             _SlaveID = Convert.ToByte(cbxGroupEpcSlaveID.Text);
             _ServiceID = tbGroupEpcServiceID.Text;

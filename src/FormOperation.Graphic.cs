@@ -569,7 +569,7 @@ namespace GarroLor
             ushort InputLength = 0;
             uint ret = 0;
 
-            byte[] IOData = new byte[CP_NOCLOSE_BUTTON];
+            byte[] IOData = new byte[512];
 
             ParseXML IOInfo = (ParseXML)XMLParameter;
             SlaveDeviceID = IOInfo.DeviceID;
