@@ -638,8 +638,8 @@ namespace GarroLor
         }
         private void pbGroupAdd_Click(object sender, EventArgs e)
         {
-            const ushort HasSetData = 1;
-            const ushort HasSetRev = 16;
+            const ushort AllDecimal = (ushort)ENUM_ID_FORMAT.ENUM_ID_DECIMAL;
+            const ushort AllHexadecimal = (ushort)ENUM_ID_FORMAT.ENUM_ID_HEXADECIMAL;
             ushort IDsetErrOrData = 0;
             byte _SlaveID = 0;
             string _ServiceID = "", _ClassID = "", _InstanceID = "", _Data = "", _Description = "";
@@ -657,7 +657,7 @@ namespace GarroLor
             // flag: 1 for all, or 16 for all. A mix gives 17 and is rejected.
             IDsetErrOrData = (ushort)(CheckIDFormat(_ServiceID) | CheckIDFormat(_ClassID) | CheckIDFormat(_InstanceID));
 
-            if (IDsetErrOrData != HasSetData && IDsetErrOrData != (HasSetRev))
+            if (IDsetErrOrData != AllDecimal && IDsetErrOrData != AllHexadecimal)
             {
                 MessageBox.Show("Please enter valid decimal number or a Hex Number. Ex: \"0x01\" or \"1\"", "Format error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -665,10 +665,10 @@ namespace GarroLor
             string DataString = tbGroupEpcDataByte.Text.Trim();
             if (DataString != "")
             {
-                // The data field must give HasSetRev exactly. It is converted only to check that
+                // The data field must give AllHexadecimal exactly. It is converted only to check that
                 // it parses, and the grid stores the trimmed text DataString, not _Data.
                 IDsetErrOrData = (ushort)CheckDataFormat(DataString);
-                if (IDsetErrOrData != (HasSetRev))
+                if (IDsetErrOrData != AllHexadecimal)
                 {
                     return;
                 }
