@@ -621,8 +621,8 @@ namespace GarroLor
         private void pbGroupEpcModify_Click(object sender, EventArgs e)
         {
             // 宣告變數區
-            ushort IdFormat = 16;
-            ushort iDecimal = 1;
+            const ushort AllDecimal = (ushort)ENUM_ID_FORMAT.ENUM_ID_DECIMAL;
+            const ushort AllHexadecimal = (ushort)ENUM_ID_FORMAT.ENUM_ID_HEXADECIMAL;
             byte DesMACId_num;
             ushort ClassId_num;
 
@@ -650,7 +650,7 @@ namespace GarroLor
                 string Description_str = tbGroupEpcDescription.Text;
                 // 判斷設定值的格式是否OK
                 Temp = (ushort)(CheckIDFormat(ServiceId_num) | CheckIDFormat(ClassId_str) | CheckIDFormat(InstanceId_num));
-                if (Temp != iDecimal && Temp != IdFormat)
+                if (Temp != AllDecimal && Temp != AllHexadecimal)
                 {
                     MessageBox.Show("Please enter valid decimal number or a Hex Number. Ex: \"0x01\" or \"1\"", "Format error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -659,9 +659,9 @@ namespace GarroLor
                 if (tbDataByte != "")
                 {
                     Temp = CheckDataFormat(tbDataByte);
-                    // Data bytes must be in the format coded 16. Any other result returns without
-                    // a message.
-                    if (Temp != IdFormat)
+                    // Data bytes must be in the format coded AllHexadecimal. Any other result
+                    // returns without a message.
+                    if (Temp != AllHexadecimal)
                     {
                         return;
                     }
