@@ -692,7 +692,7 @@ namespace GarroLor
 
                     byte[] tempArr = new byte[AoDataLen];
                     for (int j = 0; j < AoDataLen; j++) {
-                        tempArr[j] = (byte)0;
+                        tempArr[j] = 0;
                     }
 
                     WriteOutputData(SlaveDeviceID, AoDataLen, tempArr);

@@ -445,8 +445,7 @@ namespace GarroLor
             }
             else if ( selectedRb == "WORD")
             {
-                ushort[] TempResult = new ushort[GetAttrDataLen / 2];
-                TempResult = dataConverter.ConvertToUint16Array(GetAttrData); 
+                ushort[] TempResult = dataConverter.ConvertToUint16Array(GetAttrData); 
 
                 // Only whole words are shown. A 5-byte reply gives two values and leaves out the
                 // last byte.
@@ -459,8 +458,7 @@ namespace GarroLor
             }
             else if ( selectedRb == "DWORD")
             {
-                uint[] TempResult = new uint[GetAttrDataLen / 4];
-                TempResult = dataConverter.ConvertToUInt32Array(GetAttrData);
+                uint[] TempResult = dataConverter.ConvertToUInt32Array(GetAttrData);
                 
                 // Only whole double words are shown. A 6-byte reply gives one value and leaves out
                 // the last two bytes.
@@ -833,8 +831,7 @@ namespace GarroLor
             }
             else if (selectedRb == "WORD")
             {
-                ushort[] TempResult = new ushort[ExplicitMSGDataLen / 2];
-                TempResult = dataConverter.ConvertToUint16Array(ExplicitMSGData);
+                ushort[] TempResult = dataConverter.ConvertToUint16Array(ExplicitMSGData);
 
                 for (int i = 0; i < (ExplicitMSGDataLen / 2); i++)
                 {
@@ -845,8 +842,7 @@ namespace GarroLor
             }
             else if (selectedRb == "DWORD")
             {
-                uint[] TempResult = new uint[ExplicitMSGDataLen / 4];
-                TempResult = dataConverter.ConvertToUInt32Array(ExplicitMSGData);
+                uint[] TempResult = dataConverter.ConvertToUInt32Array(ExplicitMSGData);
 
                 for (int i = 0; i < (ExplicitMSGDataLen / 4); i++)
                 {
