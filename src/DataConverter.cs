@@ -145,7 +145,7 @@ namespace GarroLor
         // Byte轉換成UInt32
         public uint ConvertToUInt32(byte Byte0, byte Byte1, byte Byte2, byte Byte3)
         {
-            return ((uint)Byte3 << 24) | (((uint)Byte2) << 16) | (((uint)Byte1) << 8) | (((uint)Byte0));
+            return ((uint)Byte3 << 24) | (((uint)Byte2) << 16) | (((uint)Byte1) << 8) | Byte0;
         }
 
         // HexArr轉換成Float

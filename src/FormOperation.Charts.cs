@@ -667,7 +667,7 @@ namespace GarroLor
             {
                 // The data field must give AllHexadecimal exactly. It is converted only to check that
                 // it parses, and the grid stores the trimmed text DataString, not _Data.
-                IDsetErrOrData = (ushort)CheckDataFormat(DataString);
+                IDsetErrOrData = CheckDataFormat(DataString);
                 if (IDsetErrOrData != AllHexadecimal)
                 {
                     return;
