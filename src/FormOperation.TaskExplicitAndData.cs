@@ -622,15 +622,15 @@ namespace GarroLor
         private static string GetReadableType(object iconCellValue)
         {
             // Convert an icon to text based on bitmap comparison.
-            if (iconCellValue == (object)ErrorIcon)
+            if (iconCellValue == ErrorIcon)
             {
                 return "Error";
             }
-            else if (iconCellValue == (object)WarningIcon)
+            else if (iconCellValue == WarningIcon)
             {
                 return "Warning";
             }
-            else if (iconCellValue == (object)FinishedIcon)
+            else if (iconCellValue == FinishedIcon)
             {
                 return "Finished";
             }
