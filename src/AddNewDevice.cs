@@ -18,7 +18,7 @@ namespace GarroLor
 
     {
 
-        #region Variables Dcalare
+        #region Variables Declare
 
         public event EventHandler<FormOperation.AddNewDeviceEventArgs> AddDeviceValue; // 宣告事件
 
