@@ -22,7 +22,7 @@ namespace GarroLor
             this.panel1 = new System.Windows.Forms.Panel();
             this.tbTaskDelay = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.tbTackDescription = new System.Windows.Forms.TextBox();
+            this.tbTaskDescription = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.pbTaskMenuOK = new System.Windows.Forms.Button();
             this.cbxTaskType = new System.Windows.Forms.ComboBox();
@@ -199,7 +199,7 @@ namespace GarroLor
             this.panel1.BackColor = System.Drawing.Color.White;
             this.panel1.Controls.Add(this.tbTaskDelay);
             this.panel1.Controls.Add(this.label5);
-            this.panel1.Controls.Add(this.tbTackDescription);
+            this.panel1.Controls.Add(this.tbTaskDescription);
             this.panel1.Controls.Add(this.label6);
             this.panel1.Controls.Add(this.pbTaskMenuOK);
             this.panel1.Controls.Add(this.cbxTaskType);
@@ -231,15 +231,15 @@ namespace GarroLor
             this.label5.TabIndex = 6;
             this.label5.Text = "Delay(ms)";
             // 
-            // tbTackDescription
+            // tbTaskDescription
             // 
-            this.tbTackDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
-            this.tbTackDescription.BackColor = System.Drawing.Color.White;
-            this.tbTackDescription.Location = new System.Drawing.Point(376, 14);
-            this.tbTackDescription.Name = "tbTackDescription";
-            this.tbTackDescription.Size = new System.Drawing.Size(224, 26);
-            this.tbTackDescription.TabIndex = 5;
-            this.tbTackDescription.Text = "Do not empty";
+            this.tbTaskDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
+            this.tbTaskDescription.BackColor = System.Drawing.Color.White;
+            this.tbTaskDescription.Location = new System.Drawing.Point(376, 14);
+            this.tbTaskDescription.Name = "tbTaskDescription";
+            this.tbTaskDescription.Size = new System.Drawing.Size(224, 26);
+            this.tbTaskDescription.TabIndex = 5;
+            this.tbTaskDescription.Text = "Do not empty";
             // 
             // label6
             // 
@@ -1625,7 +1625,7 @@ namespace GarroLor
         private System.Windows.Forms.TabControl tabControl_TaskMenu;
         private System.Windows.Forms.TabPage tabPage_SetIOOutput;
         private System.Windows.Forms.TabPage tabPage_AnalyzeIOInput;
-        private System.Windows.Forms.TextBox tbTackDescription;
+        private System.Windows.Forms.TextBox tbTaskDescription;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TabControl tabControl_OutputMode;
         private System.Windows.Forms.TabPage tabPage1;

@@ -268,7 +268,7 @@ namespace GarroLor
         public void SetTaskValue()
         {
             this.cbxTaskType.SelectedIndex = this.TaskType;
-            this.tbTackDescription.Text = this.TaskDescription;
+            this.tbTaskDescription.Text = this.TaskDescription;
             this.tbTaskDelay.Text = taskDelayMs.ToString();
 
             // basic setting
@@ -394,7 +394,7 @@ namespace GarroLor
         {
             bool result = false;
             this.TaskType = this.cbxTaskType.SelectedIndex;
-            this.TaskDescription = this.tbTackDescription.Text;
+            this.TaskDescription = this.tbTaskDescription.Text;
 
             // A bad or negative delay is stored as 0 and reported, but it does not stop the step
             // from being confirmed.

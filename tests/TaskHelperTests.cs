@@ -31,7 +31,7 @@ namespace GarroLor.Tests
         public static void Output(TaskMenu Menu, int Slave, string Data, int Length = 8)
         {
             Pick(Menu, "cbxTaskType", 0);
-            Text(Menu, "tbTackDescription", "write " + Data);
+            Text(Menu, "tbTaskDescription", "write " + Data);
             Pick(Menu, "cbxTaskOutputMACID", Slave);
             Text(Menu, "tbOutputLength", Length.ToString());
             Pick(Menu, "cbxOutputTransmissionMethod", 0);
@@ -42,7 +42,7 @@ namespace GarroLor.Tests
         public static void Input(TaskMenu Menu, int Slave, double Min, double Max)
         {
             Pick(Menu, "cbxTaskType", 1);
-            Text(Menu, "tbTackDescription", "check input");
+            Text(Menu, "tbTaskDescription", "check input");
             Pick(Menu, "cbxIOInputMACID", Slave);
             Pick(Menu, "cbxIOInputData2Type", 4);
             Text(Menu, "tbIOInputDataStartByte", "0");
@@ -56,7 +56,7 @@ namespace GarroLor.Tests
         public static void Explicit(TaskMenu Menu, int Slave, string Name)
         {
             Pick(Menu, "cbxTaskType", 2);
-            Text(Menu, "tbTackDescription", "read name");
+            Text(Menu, "tbTaskDescription", "read name");
             Pick(Menu, "cbxExplicitMACID", Slave);
             Text(Menu, "tbExplicitService", "0x0E");
             Text(Menu, "tbExplicitClass", "0x01");
