@@ -9,7 +9,7 @@ namespace GarroLor.Tests
     /// <summary>Searching the bus and editing the EEPROM scan list (jobs B3, B5-B10, C1-C5).</summary>
     public class DeviceConfigTests
     {
-        public static void Search(TestUi ui)
+        internal static void Search(TestUi ui)
         {
             ui.Click("tsbSearchAllDevices");
             // The count is shown before the devices' connections are hung on the tree.
@@ -18,7 +18,7 @@ namespace GarroLor.Tests
         }
 
         /// <summary>Drops a searched connection on the EEPROM tree, as dragging it there does.</summary>
-        public static void Drop(TestUi ui, string Device, string Connection)
+        internal static void Drop(TestUi ui, string Device, string Connection)
         {
             TreeNode root = ui.Get<TreeView>("tvSearchedDevices").Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(Device + "("));
             TreeNode child = root.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(Connection));
@@ -29,14 +29,14 @@ namespace GarroLor.Tests
         }
 
         /// <summary>Slave 1, the echoing one, configured and started, as the first tab does it.</summary>
-        public static void StartEchoingSlave(TestUi ui)
+        internal static void StartEchoingSlave(TestUi ui)
         {
             Search(ui);
             Drop(ui, "Device1", "Poll");
             ui.Click("tsbStartAllDevices");
         }
 
-        public static string[] Eeprom(TestUi ui)
+        internal static string[] Eeprom(TestUi ui)
         {
             return ui.Get<TreeView>("tvDevicesInEEPROM").Nodes.Cast<TreeNode>()
                 .SelectMany(n => new[] { n.Text }.Concat(n.Nodes.Cast<TreeNode>().Select(c => "  " + c.Text))).ToArray();
