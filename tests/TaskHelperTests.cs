@@ -15,7 +15,7 @@ namespace GarroLor.Tests
         private static void Pick(Form Dialog, string Combo, int Index) { TestUi.Field<ComboBox>(Dialog, Combo).SelectedIndex = Index; }
 
         /// <summary>Opens TaskMenu with Add, lets Fill set its fields and presses its OK button.</summary>
-        public static TaskMenu AddTask(TestUi ui, Action<TaskMenu> Fill)
+        internal static TaskMenu AddTask(TestUi ui, Action<TaskMenu> Fill)
         {
             ui.Get<TabControl>("tabControl1").SelectedIndex = 4;
             ui.Click("tsbTaskHelperAdd");
@@ -28,7 +28,7 @@ namespace GarroLor.Tests
         }
 
         /// <summary>Output to a slave: Poll, static data.</summary>
-        public static void Output(TaskMenu Menu, int Slave, string Data, int Length = 8)
+        internal static void Output(TaskMenu Menu, int Slave, string Data, int Length = 8)
         {
             Pick(Menu, "cbxTaskType", 0);
             Text(Menu, "tbTaskDescription", "write " + Data);
@@ -39,7 +39,7 @@ namespace GarroLor.Tests
         }
 
         /// <summary>Input of a slave read as a little-endian UInt16 at byte 0, checked against a range.</summary>
-        public static void Input(TaskMenu Menu, int Slave, double Min, double Max)
+        internal static void Input(TaskMenu Menu, int Slave, double Min, double Max)
         {
             Pick(Menu, "cbxTaskType", 1);
             Text(Menu, "tbTaskDescription", "check input");
@@ -53,7 +53,7 @@ namespace GarroLor.Tests
         }
 
         /// <summary>Get_Attribute_Single of the slave's name, checked as ASCII text.</summary>
-        public static void Explicit(TaskMenu Menu, int Slave, string Name)
+        internal static void Explicit(TaskMenu Menu, int Slave, string Name)
         {
             Pick(Menu, "cbxTaskType", 2);
             Text(Menu, "tbTaskDescription", "read name");
@@ -71,7 +71,7 @@ namespace GarroLor.Tests
         }
 
         /// <summary>Adds a routine row through the TaskRoutine dialog.</summary>
-        public static void AddRoutine(TestUi ui, string Loops, string GoTo)
+        internal static void AddRoutine(TestUi ui, string Loops, string GoTo)
         {
             ui.Dialog<TaskRoutine>(() => ui.Click("tsbTaskHelperAddRoutine"), dialog =>
             {
@@ -84,7 +84,7 @@ namespace GarroLor.Tests
             });
         }
 
-        public static string[] Tasks(TestUi ui, string Column = "dgvColumnTask")
+        internal static string[] Tasks(TestUi ui, string Column = "dgvColumnTask")
         {
             return ui.Get<DataGridView>("dgvTask").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[Column].Value)).ToArray();
         }
@@ -139,7 +139,7 @@ namespace GarroLor.Tests
         }
 
         /// <summary>Starts a run with one of the Start menu items and waits for it to end.</summary>
-        public static void Run(TestUi ui, string Item, bool HasExplicit = true)
+        internal static void Run(TestUi ui, string Item, bool HasExplicit = true)
         {
             // Asked when the list has explicit tasks: keep-alive messages stay on.
             if (HasExplicit) ui.Answers.Enqueue("No");
