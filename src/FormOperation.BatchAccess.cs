@@ -624,7 +624,6 @@ namespace GarroLor
             const ushort AllDecimal = (ushort)ENUM_ID_FORMAT.ENUM_ID_DECIMAL;
             const ushort AllHexadecimal = (ushort)ENUM_ID_FORMAT.ENUM_ID_HEXADECIMAL;
             byte DesMACId_num;
-            ushort ClassId_num;
 
             byte[] Data = new byte[512];
             string tbDataByte;
