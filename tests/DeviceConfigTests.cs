@@ -12,9 +12,10 @@ namespace GarroLor.Tests
         internal static void Search(TestUi ui)
         {
             ui.Click("tsbSearchAllDevices");
-            // The count is shown before the devices' connections are hung on the tree.
+            // The count is shown before the devices' connections are hung on the tree, one at a
+            // time: the four slaves have six connections.
             TestUi.Until(() => ui.Get<TextBox>("tbSearchedDevices").Text == "Searched Devices:4"
-                && ui.Get<TreeView>("tvSearchedDevices").Nodes.Cast<TreeNode>().Count(n => n.Nodes.Count > 0) == 4);
+                && ui.Get<TreeView>("tvSearchedDevices").Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count) == 6);
         }
 
         /// <summary>Drops a searched connection on the EEPROM tree, as dragging it there does.</summary>
