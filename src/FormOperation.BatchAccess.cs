@@ -641,15 +641,15 @@ namespace GarroLor
             try
             {
                 // 讀取控制項之內容區
-                ushort Temp = 0;
+                ushort IDFormat = 0;
                 DesMACId_num = Convert.ToByte(cbxGroupEpcSlaveID.Text);
                 string ServiceId_num = tbGroupEpcServiceID.Text;
                 string ClassId_str = tbGroupEpcClassID.Text;
                 string InstanceId_num = tbGroupEpcInstanceID.Text;
                 string Description_str = tbGroupEpcDescription.Text;
                 // 判斷設定值的格式是否OK
-                Temp = (ushort)(CheckIDFormat(ServiceId_num) | CheckIDFormat(ClassId_str) | CheckIDFormat(InstanceId_num));
-                if (Temp != AllDecimal && Temp != AllHexadecimal)
+                IDFormat = (ushort)(CheckIDFormat(ServiceId_num) | CheckIDFormat(ClassId_str) | CheckIDFormat(InstanceId_num));
+                if (IDFormat != AllDecimal && IDFormat != AllHexadecimal)
                 {
                     MessageBox.Show("Please enter valid decimal number or a Hex Number. Ex: \"0x01\" or \"1\"", "Format error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -657,10 +657,10 @@ namespace GarroLor
                 tbDataByte = tbGroupEpcDataByte.Text.Trim();
                 if (tbDataByte != "")
                 {
-                    Temp = CheckDataFormat(tbDataByte);
+                    IDFormat = CheckDataFormat(tbDataByte);
                     // Data bytes must be in the format coded AllHexadecimal. Any other result
                     // returns without a message.
-                    if (Temp != AllHexadecimal)
+                    if (IDFormat != AllHexadecimal)
                     {
                         return;
                     }

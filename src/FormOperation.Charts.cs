@@ -640,7 +640,7 @@ namespace GarroLor
         {
             const ushort AllDecimal = (ushort)ENUM_ID_FORMAT.ENUM_ID_DECIMAL;
             const ushort AllHexadecimal = (ushort)ENUM_ID_FORMAT.ENUM_ID_HEXADECIMAL;
-            ushort IDsetErrOrData = 0;
+            ushort IDFormat = 0;
             byte _SlaveID = 0;
             string _ServiceID = "", _ClassID = "", _InstanceID = "", _Data = "", _Description = "";
             UInt32 _DelayTime = 0;
@@ -655,9 +655,9 @@ namespace GarroLor
 
             // CheckIDFormat results are OR-ed, so the IDs pass only when all three return the same
             // flag: 1 for all, or 16 for all. A mix gives 17 and is rejected.
-            IDsetErrOrData = (ushort)(CheckIDFormat(_ServiceID) | CheckIDFormat(_ClassID) | CheckIDFormat(_InstanceID));
+            IDFormat = (ushort)(CheckIDFormat(_ServiceID) | CheckIDFormat(_ClassID) | CheckIDFormat(_InstanceID));
 
-            if (IDsetErrOrData != AllDecimal && IDsetErrOrData != AllHexadecimal)
+            if (IDFormat != AllDecimal && IDFormat != AllHexadecimal)
             {
                 MessageBox.Show("Please enter valid decimal number or a Hex Number. Ex: \"0x01\" or \"1\"", "Format error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -667,8 +667,8 @@ namespace GarroLor
             {
                 // The data field must give AllHexadecimal exactly. It is converted only to check that
                 // it parses, and the grid stores the trimmed text DataString, not _Data.
-                IDsetErrOrData = CheckDataFormat(DataString);
-                if (IDsetErrOrData != AllHexadecimal)
+                IDFormat = CheckDataFormat(DataString);
+                if (IDFormat != AllHexadecimal)
                 {
                     return;
                 }
