@@ -576,8 +576,7 @@ namespace GarroLor
         }
         private void checkBoxShowHighLight_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip TooltipForcheckBoxShowHighLight = ToolTipMouseHover;
-            TooltipForcheckBoxShowHighLight.SetToolTip(checkBoxShowHighLight, "Show high light");
+            ToolTipMouseHover.SetToolTip(checkBoxShowHighLight, "Show high light");
         }
         private void dgvRemoteSlaveInfo_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {

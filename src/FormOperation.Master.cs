@@ -200,8 +200,7 @@ namespace GarroLor
 
         private void tbMasterStatus_MouseHover(object sender, EventArgs e)
         {
-            ToolTip ToolTipMasterStatus = ToolTipMouseHover;
-            ToolTipMasterStatus.SetToolTip(this.tbMasterStatus, tbMasterStatus.Text);
+            ToolTipMouseHover.SetToolTip(this.tbMasterStatus, tbMasterStatus.Text);
         }
 
         /// <summary>

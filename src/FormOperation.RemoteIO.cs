@@ -869,48 +869,39 @@ namespace GarroLor
         }
         private void pbStartDevice_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = ToolTipMouseHover;
-            tip.SetToolTip(pbStartDevice, "Start device");
+            ToolTipMouseHover.SetToolTip(pbStartDevice, "Start device");
         }
         private void pbStopDevice_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = ToolTipMouseHover;
-            tip.SetToolTip(pbStopDevice, "Stop device");
+            ToolTipMouseHover.SetToolTip(pbStopDevice, "Stop device");
         }
         private void pbPauseIO_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = ToolTipMouseHover;
-            tip.SetToolTip(pbPauseIO, "Pause IO Connection\r\n(Reserve explicit connection)");
+            ToolTipMouseHover.SetToolTip(pbPauseIO, "Pause IO Connection\r\n(Reserve explicit connection)");
         }
         private void pbResumeIO_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = ToolTipMouseHover;
-            tip.SetToolTip(pbResumeIO, "Resume IO Connection");
+            ToolTipMouseHover.SetToolTip(pbResumeIO, "Resume IO Connection");
         }
         private void tbErrorMSG_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = ToolTipMouseHover;
-            tip.SetToolTip(tbSlaveStatus, tbSlaveStatus.Text);
+            ToolTipMouseHover.SetToolTip(tbSlaveStatus, tbSlaveStatus.Text);
         }
         private void pbSend_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = ToolTipMouseHover;
-            tip.SetToolTip(pbSend, "Write output data");
+            ToolTipMouseHover.SetToolTip(pbSend, "Write output data");
         }
         private void pbGetAttribute_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = ToolTipMouseHover;
-            tip.SetToolTip(pbGetAttribute, "Get attribute");
+            ToolTipMouseHover.SetToolTip(pbGetAttribute, "Get attribute");
         }
         private void pbSetAttribute_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = ToolTipMouseHover;
-            tip.SetToolTip(pbSetAttribute, "Set attribute");
+            ToolTipMouseHover.SetToolTip(pbSetAttribute, "Set attribute");
         }
         private void pbSendEPCMSG_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tip = ToolTipMouseHover;
-            tip.SetToolTip(pbSendEPCMSG, "Send explicit message");
+            ToolTipMouseHover.SetToolTip(pbSendEPCMSG, "Send explicit message");
         }
 
         /// <summary>
