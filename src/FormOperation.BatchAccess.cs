@@ -56,11 +56,7 @@ namespace GarroLor
                                     value = value.Replace("\r", "").Replace("\n", "");
                                     // Only fields with a comma or a quote are quoted, which is
                                     // what the import split expects; a quote inside is doubled.
-                                    if (value.Contains(",") || value.Contains("\""))
-                                    {
-                                        value = "\"" + value.Replace("\"", "\"\"") + "\"";
-                                    }
-                                    values.Add(value);
+                                    values.Add(EscapeCsvValue(value));
                                 }
                                 writer.WriteLine(string.Join(",", values));
                             }
